@@ -1,3 +1,4 @@
+using PdfSharp;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using System;
@@ -217,8 +218,8 @@ namespace ALSAFEN
                     XGraphics xg = XGraphics.FromPdfPage(page1);
 
                     //フォント設定
-                    XFont font_title = new XFont("游明朝", 15, XFontStyle.Regular);
-                    XFont font = new XFont("游明朝", 10, XFontStyle.Regular);
+                    XFont font_title = new XFont("游明朝", 15, XFontStyleEx.Regular);
+                    XFont font = new XFont("游明朝", 10, XFontStyleEx.Regular);
                     XStringFormat sf = new XStringFormat();
                     XRect rt;
 

@@ -1,0 +1,58 @@
+using System.IO;
+using Xunit;
+
+namespace ALSAFEN.Tests
+{
+    public class FileRWTests
+    {
+        [Theory]
+        [InlineData(true, true, true, true)]
+        [InlineData(false, true, true, true)]
+        [InlineData(true, false, true, true)]
+        [InlineData(true, true, false, true)]
+        [InlineData(true, true, true, false)]
+        [InlineData(false, false, false, false)]
+        public void Measure_Data_Read_Shifts_Rows_For_An_Older_File(bool memo, bool ff, bool pmax, bool resist)
+        {
+            using (var data = new TestData())
+            {
+                TestData.Measure_File_Write(Path.Combine(data.Save_Folder, "a_0001-02-03.csv"), "8.6", "0001-02-03", 120, memo, ff, pmax, resist);
+
+                ClassMeasureList measure = Assert.Single(FileRW.Measure_Data_All_Read(data.Save_Folder));
+
+                Assert.Equal(new[] { "0001", "02", "03" }, new[] { measure.Number, measure.Group, measure.Serial });
+                Assert.Equal(memo ? "メモ" : "", measure.MeasMemo);
+                Assert.Equal("32.0", measure.Raw_Data.MaxVlt);
+                Assert.Equal("850", measure.MeasE);
+                Assert.Equal("8.000", measure.Raw_Data.Isc_I);
+                Assert.Equal(ff ? "0.75" : "", measure.Raw_Data.FF);
+                Assert.Equal(Global.SOLAR_CHANGE_OFF, measure.Solar_Change);
+                Assert.Equal("0.250", measure.RatedCapacity);
+                Assert.Equal("80", measure.ThresholdOK);
+                Assert.Equal("3", measure.DataJudge);
+                Assert.Equal(resist ? "12" : "", measure.Resist);
+                Assert.Equal(120, measure.Wave_Count);
+                Assert.Equal(new[] { "0.0", "1.200" }, new[] { measure.Raw_Data.WaveData_Volgate[0], measure.Raw_Data.WaveData_Current[0] });
+                Assert.Equal(new[] { "11.9", "0.010" }, new[] { measure.Raw_Data.WaveData_Volgate[119], measure.Raw_Data.WaveData_Current[119] });
+            }
+        }
+
+        [Fact]
+        public void Measure_Data_Read_Takes_400_Points_And_Solar_Change_From_A_Version_9_File()
+        {
+            using (var data = new TestData())
+            {
+                TestData.Measure_File_Write(Path.Combine(data.Save_Folder, "a_0001-02-03.csv"), "9.0", "0001-02-03", 400);
+                File.WriteAllText(Path.Combine(data.Save_Folder, "MeasData.csv"), "not a measurement");
+
+                ClassMeasureList measure = Assert.Single(FileRW.Measure_Data_All_Read(data.Save_Folder));
+
+                Assert.Equal(400, measure.Wave_Count);
+                Assert.Equal(Global.SOLAR_CHANGE_ON, measure.Solar_Change);
+                Assert.Equal("5.000", measure.RatedCapacity);
+                Assert.Equal("39.9", measure.Raw_Data.WaveData_Volgate[399]);
+                Assert.Equal("0.4", measure.Raw_Data.WaveData_Wattage[399]);
+            }
+        }
+    }
+}
