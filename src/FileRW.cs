@@ -286,8 +286,8 @@ namespace ALSAFEN
 
             try
             {
-                files = Directory.GetDirectories(search_path, "*");
                 Global.Client_List.Clear();
+                files = Directory.GetDirectories(search_path, "*");
 
                 foreach (string fol in files)
                 {

@@ -36,14 +36,238 @@ namespace ALSAFEN
             this.label2 = new System.Windows.Forms.Label();
             this.ChkPV = new System.Windows.Forms.CheckBox();
             this.DgvMeasureList = new System.Windows.Forms.DataGridView();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.保存先フォルダ設定SToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.TxtCode = new System.Windows.Forms.TextBox();
+            this.TxtName = new System.Windows.Forms.TextBox();
+            this.TxtKana = new System.Windows.Forms.TextBox();
+            this.TxtSite = new System.Windows.Forms.TextBox();
+            this.TxtPostCode = new System.Windows.Forms.TextBox();
+            this.TxtAddress = new System.Windows.Forms.TextBox();
+            this.TxtTel = new System.Windows.Forms.TextBox();
+            this.TxtJobName = new System.Windows.Forms.TextBox();
+            this.BtnClientAdd = new System.Windows.Forms.Button();
+            this.BtnClientEdit = new System.Windows.Forms.Button();
+            this.BtnHistoryAdd = new System.Windows.Forms.Button();
+            this.BtnHistoryRename = new System.Windows.Forms.Button();
             this.GrpClient.SuspendLayout();
+            this.menuStrip1.SuspendLayout();
             this.GrpHistory.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DgvMeasureList)).BeginInit();
             this.SuspendLayout();
             // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.保存先フォルダ設定SToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(1184, 24);
+            this.menuStrip1.TabIndex = 5;
+            this.menuStrip1.Text = "menuStrip1";
+            // 
+            // 保存先フォルダ設定SToolStripMenuItem
+            // 
+            this.保存先フォルダ設定SToolStripMenuItem.Name = "保存先フォルダ設定SToolStripMenuItem";
+            this.保存先フォルダ設定SToolStripMenuItem.Size = new System.Drawing.Size(131, 20);
+            this.保存先フォルダ設定SToolStripMenuItem.Text = "保存先フォルダ設定(&S)";
+            this.保存先フォルダ設定SToolStripMenuItem.Click += new System.EventHandler(this.保存先フォルダ設定SToolStripMenuItem_Click);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(10, 48);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(48, 12);
+            this.label3.TabIndex = 0;
+            this.label3.Text = "管理番号";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(200, 48);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(24, 12);
+            this.label4.TabIndex = 0;
+            this.label4.Text = "名称";
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(400, 48);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(48, 12);
+            this.label5.TabIndex = 0;
+            this.label5.Text = "フリガナ";
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(10, 74);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(60, 12);
+            this.label6.TabIndex = 0;
+            this.label6.Text = "サイト名称";
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(300, 74);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(48, 12);
+            this.label7.TabIndex = 0;
+            this.label7.Text = "郵便番号";
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(10, 100);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(24, 12);
+            this.label8.TabIndex = 0;
+            this.label8.Text = "住所";
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Location = new System.Drawing.Point(400, 100);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(36, 12);
+            this.label9.TabIndex = 0;
+            this.label9.Text = "TEL";
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.Location = new System.Drawing.Point(10, 48);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(72, 12);
+            this.label10.TabIndex = 0;
+            this.label10.Text = "工事履歴名称";
+            // 
+            // TxtCode
+            // 
+            this.TxtCode.Location = new System.Drawing.Point(80, 44);
+            this.TxtCode.Name = "TxtCode";
+            this.TxtCode.Size = new System.Drawing.Size(100, 19);
+            this.TxtCode.TabIndex = 2;
+            // 
+            // TxtName
+            // 
+            this.TxtName.Location = new System.Drawing.Point(250, 44);
+            this.TxtName.Name = "TxtName";
+            this.TxtName.Size = new System.Drawing.Size(140, 19);
+            this.TxtName.TabIndex = 3;
+            // 
+            // TxtKana
+            // 
+            this.TxtKana.Location = new System.Drawing.Point(460, 44);
+            this.TxtKana.Name = "TxtKana";
+            this.TxtKana.Size = new System.Drawing.Size(130, 19);
+            this.TxtKana.TabIndex = 4;
+            // 
+            // TxtSite
+            // 
+            this.TxtSite.Location = new System.Drawing.Point(80, 70);
+            this.TxtSite.Name = "TxtSite";
+            this.TxtSite.Size = new System.Drawing.Size(200, 19);
+            this.TxtSite.TabIndex = 5;
+            // 
+            // TxtPostCode
+            // 
+            this.TxtPostCode.Location = new System.Drawing.Point(360, 70);
+            this.TxtPostCode.Name = "TxtPostCode";
+            this.TxtPostCode.Size = new System.Drawing.Size(100, 19);
+            this.TxtPostCode.TabIndex = 6;
+            // 
+            // TxtAddress
+            // 
+            this.TxtAddress.Location = new System.Drawing.Point(80, 96);
+            this.TxtAddress.Name = "TxtAddress";
+            this.TxtAddress.Size = new System.Drawing.Size(300, 19);
+            this.TxtAddress.TabIndex = 7;
+            // 
+            // TxtTel
+            // 
+            this.TxtTel.Location = new System.Drawing.Point(440, 96);
+            this.TxtTel.Name = "TxtTel";
+            this.TxtTel.Size = new System.Drawing.Size(150, 19);
+            this.TxtTel.TabIndex = 8;
+            // 
+            // TxtJobName
+            // 
+            this.TxtJobName.Location = new System.Drawing.Point(80, 44);
+            this.TxtJobName.Name = "TxtJobName";
+            this.TxtJobName.Size = new System.Drawing.Size(250, 19);
+            this.TxtJobName.TabIndex = 9;
+            // 
+            // BtnClientAdd
+            // 
+            this.BtnClientAdd.Location = new System.Drawing.Point(350, 16);
+            this.BtnClientAdd.Name = "BtnClientAdd";
+            this.BtnClientAdd.Size = new System.Drawing.Size(100, 23);
+            this.BtnClientAdd.TabIndex = 10;
+            this.BtnClientAdd.Text = "顧客登録";
+            this.BtnClientAdd.UseVisualStyleBackColor = true;
+            this.BtnClientAdd.Click += new System.EventHandler(this.BtnClientAdd_Click);
+            // 
+            // BtnClientEdit
+            // 
+            this.BtnClientEdit.Location = new System.Drawing.Point(460, 16);
+            this.BtnClientEdit.Name = "BtnClientEdit";
+            this.BtnClientEdit.Size = new System.Drawing.Size(100, 23);
+            this.BtnClientEdit.TabIndex = 11;
+            this.BtnClientEdit.Text = "顧客変更";
+            this.BtnClientEdit.UseVisualStyleBackColor = true;
+            this.BtnClientEdit.Click += new System.EventHandler(this.BtnClientEdit_Click);
+            // 
+            // BtnHistoryAdd
+            // 
+            this.BtnHistoryAdd.Location = new System.Drawing.Point(340, 16);
+            this.BtnHistoryAdd.Name = "BtnHistoryAdd";
+            this.BtnHistoryAdd.Size = new System.Drawing.Size(100, 23);
+            this.BtnHistoryAdd.TabIndex = 12;
+            this.BtnHistoryAdd.Text = "工事履歴追加";
+            this.BtnHistoryAdd.UseVisualStyleBackColor = true;
+            this.BtnHistoryAdd.Click += new System.EventHandler(this.BtnHistoryAdd_Click);
+            // 
+            // BtnHistoryRename
+            // 
+            this.BtnHistoryRename.Location = new System.Drawing.Point(340, 42);
+            this.BtnHistoryRename.Name = "BtnHistoryRename";
+            this.BtnHistoryRename.Size = new System.Drawing.Size(100, 23);
+            this.BtnHistoryRename.TabIndex = 13;
+            this.BtnHistoryRename.Text = "工事履歴名変更";
+            this.BtnHistoryRename.UseVisualStyleBackColor = true;
+            this.BtnHistoryRename.Click += new System.EventHandler(this.BtnHistoryRename_Click);
+            // 
             // GrpClient
             // 
             this.GrpClient.Controls.Add(this.CmbClient);
+            this.GrpClient.Controls.Add(this.label3);
+            this.GrpClient.Controls.Add(this.label4);
+            this.GrpClient.Controls.Add(this.label5);
+            this.GrpClient.Controls.Add(this.label6);
+            this.GrpClient.Controls.Add(this.label7);
+            this.GrpClient.Controls.Add(this.label8);
+            this.GrpClient.Controls.Add(this.label9);
+            this.GrpClient.Controls.Add(this.TxtCode);
+            this.GrpClient.Controls.Add(this.TxtName);
+            this.GrpClient.Controls.Add(this.TxtKana);
+            this.GrpClient.Controls.Add(this.TxtSite);
+            this.GrpClient.Controls.Add(this.TxtPostCode);
+            this.GrpClient.Controls.Add(this.TxtAddress);
+            this.GrpClient.Controls.Add(this.TxtTel);
+            this.GrpClient.Controls.Add(this.BtnClientAdd);
+            this.GrpClient.Controls.Add(this.BtnClientEdit);
             this.GrpClient.Controls.Add(this.label1);
             this.GrpClient.Location = new System.Drawing.Point(12, 27);
             this.GrpClient.Name = "GrpClient";
@@ -73,6 +297,10 @@ namespace ALSAFEN
             // GrpHistory
             // 
             this.GrpHistory.Controls.Add(this.CmbHistory);
+            this.GrpHistory.Controls.Add(this.label10);
+            this.GrpHistory.Controls.Add(this.TxtJobName);
+            this.GrpHistory.Controls.Add(this.BtnHistoryAdd);
+            this.GrpHistory.Controls.Add(this.BtnHistoryRename);
             this.GrpHistory.Controls.Add(this.label2);
             this.GrpHistory.Location = new System.Drawing.Point(620, 27);
             this.GrpHistory.Name = "GrpHistory";
@@ -130,9 +358,13 @@ namespace ALSAFEN
             this.Controls.Add(this.ChkPV);
             this.Controls.Add(this.GrpHistory);
             this.Controls.Add(this.GrpClient);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
             this.Name = "FrmMain";
             this.Text = "太陽光発電能力測定";
             this.Load += new System.EventHandler(this.FrmMain_Load);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
             this.GrpClient.ResumeLayout(false);
             this.GrpClient.PerformLayout();
             this.GrpHistory.ResumeLayout(false);
@@ -153,5 +385,27 @@ namespace ALSAFEN
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.CheckBox ChkPV;
         private System.Windows.Forms.DataGridView DgvMeasureList;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem 保存先フォルダ設定SToolStripMenuItem;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.TextBox TxtCode;
+        private System.Windows.Forms.TextBox TxtName;
+        private System.Windows.Forms.TextBox TxtKana;
+        private System.Windows.Forms.TextBox TxtSite;
+        private System.Windows.Forms.TextBox TxtPostCode;
+        private System.Windows.Forms.TextBox TxtAddress;
+        private System.Windows.Forms.TextBox TxtTel;
+        private System.Windows.Forms.TextBox TxtJobName;
+        private System.Windows.Forms.Button BtnClientAdd;
+        private System.Windows.Forms.Button BtnClientEdit;
+        private System.Windows.Forms.Button BtnHistoryAdd;
+        private System.Windows.Forms.Button BtnHistoryRename;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -33,6 +34,12 @@ namespace ALSAFEN
         {
             FileRW.Client_Data_Read();
             Combo.Client_List_Update(CmbClient);
+
+            //顧客がない場合は工事履歴と測定リストをクリアする
+            if (CmbClient.SelectedIndex < 0)
+            {
+                CmbClient_SelectedIndexChanged(CmbClient, EventArgs.Empty);
+            }
         }
 
         //顧客選択
@@ -40,9 +47,169 @@ namespace ALSAFEN
         {
             Global.Current_Select_User = CmbClient.Text;
             Program.Client_Infomation_Get(Global.Current_Select_User, out Global.Current_Select_Client);
+            TxtCode.Text = Global.Current_Select_Client.Code;
+            TxtName.Text = Global.Current_Select_Client.Name;
+            TxtKana.Text = Global.Current_Select_Client.Kana;
+            TxtSite.Text = Global.Current_Select_Client.Site;
+            TxtPostCode.Text = Global.Current_Select_Client.PostCode;
+            TxtAddress.Text = Global.Current_Select_Client.Address;
+            TxtTel.Text = Global.Current_Select_Client.Tel;
 
             //工事履歴一覧読み込み
             Combo.History_List_Update(CmbHistory, FileRW.History_Data_Read(Global.Current_Select_User));
+
+            //工事履歴がない場合は測定リストをクリアする
+            if (CmbHistory.SelectedIndex < 0)
+            {
+                CmbHistory_SelectedIndexChanged(CmbHistory, EventArgs.Empty);
+            }
+        }
+
+        //入力された顧客情報
+        private ClassClient Client_Input_Get()
+        {
+            ClassClient client = new ClassClient();
+            client.Code = TxtCode.Text;
+            client.Name = TxtName.Text;
+            client.Kana = TxtKana.Text;
+            client.Site = TxtSite.Text;
+            client.PostCode = TxtPostCode.Text;
+            client.Address = TxtAddress.Text;
+            client.Tel = TxtTel.Text;
+            return client;
+        }
+
+        //顧客情報の入力チェック（フォルダ名に使用できるか）
+        private bool Client_Input_Check(ClassClient client)
+        {
+            bool result = false;
+
+            if (Program.Client_Data_Check(client.Code, client.Name, client.Site) == true)
+            {
+                if (FileRW.Check_File_Name(client.Code + "_" + client.Name) == true)
+                {
+                    result = true;
+                }
+                else
+                {
+                    MessageBox.Show("管理番号と名称にフォルダ名に使用できない文字が含まれています", "エラー",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+            return result;
+        }
+
+        //顧客登録
+        private void BtnClientAdd_Click(object sender, EventArgs e)
+        {
+            ClassClient client = Client_Input_Get();
+            if (Client_Input_Check(client) == true)
+            {
+                string folder_name = client.Code + "_" + client.Name;
+                FileRW.Client_Data_Save(folder_name, client);
+                FileRW.Maker_Data_Save(folder_name);
+
+                //登録した顧客を選択する
+                Global.Current_Select_User = folder_name;
+                Client_List_Read();
+            }
+        }
+
+        //顧客変更
+        private void BtnClientEdit_Click(object sender, EventArgs e)
+        {
+            ClassClient client = Client_Input_Get();
+            if (CmbClient.SelectedIndex >= 0 && Client_Input_Check(client) == true)
+            {
+                Program.Client_Folder_Name_Split(Global.Current_Select_User, out string old_code, out string old_name);
+                string folder_name = client.Code + "_" + client.Name;
+                if (old_code != client.Code || old_name != client.Name)
+                {
+                    FileRW.Client_Folder_Name_Rename(Global.Current_Select_User, folder_name);
+                }
+                FileRW.Client_Data_Save(folder_name, client);
+
+                Global.Current_Select_User = folder_name;
+                Client_List_Read();
+            }
+        }
+
+        //工事履歴名称の入力チェック（既存の名称と重複しないか、フォルダ名に使用できるか）
+        private bool History_Input_Check(out List<ClassHistory> history_list)
+        {
+            bool result = false;
+
+            if (Program.History_Data_Check(Global.Current_Select_User, TxtJobName.Text, out history_list) == true)
+            {
+                if (FileRW.Check_File_Name(TxtJobName.Text) == true)
+                {
+                    result = true;
+                }
+                else
+                {
+                    MessageBox.Show("工事履歴名称にフォルダ名に使用できない文字が含まれています", "エラー",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+            return result;
+        }
+
+        //工事履歴一覧読み込み（指定した工事履歴を選択する）
+        private void History_List_Read(string select_history)
+        {
+            Combo.History_List_Update(CmbHistory, FileRW.History_Data_Read(Global.Current_Select_User));
+            CmbHistory.SelectedIndex = CmbHistory.Items.IndexOf(select_history);
+        }
+
+        //工事履歴追加
+        private void BtnHistoryAdd_Click(object sender, EventArgs e)
+        {
+            if (CmbClient.SelectedIndex >= 0 && History_Input_Check(out List<ClassHistory> history_list) == true)
+            {
+                //工事履歴管理番号は最大値＋１
+                int job_code = 1;
+                foreach (ClassHistory history in history_list)
+                {
+                    if (int.TryParse(history.JobCode, out int code) == true && code >= job_code)
+                    {
+                        job_code = code + 1;
+                    }
+                }
+                FileRW.History_Data_Write(Global.Current_Select_User, job_code.ToString(), TxtJobName.Text);
+                History_List_Read(job_code + "_" + TxtJobName.Text);
+            }
+        }
+
+        //工事履歴名変更
+        private void BtnHistoryRename_Click(object sender, EventArgs e)
+        {
+            if (CmbHistory.SelectedIndex >= 0 && History_Input_Check(out List<ClassHistory> history_list) == true)
+            {
+                string job_code = Global.Current_Select_JobCode;
+                FileRW.History_Folder_Name_Rename(Global.Current_Select_User, job_code + "_" + Global.Current_Select_JobName, job_code + "_" + TxtJobName.Text);
+                FileRW.History_Data_Write(Global.Current_Select_User, job_code, TxtJobName.Text);
+                History_List_Read(job_code + "_" + TxtJobName.Text);
+            }
+        }
+
+        //保存先フォルダ設定
+        private void 保存先フォルダ設定SToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (FolderBrowserDialog fbd = new FolderBrowserDialog())
+            {
+                fbd.Description = "保存先フォルダを指定してください。";
+                fbd.SelectedPath = Global.Save_Folder_Name;
+
+                if (fbd.ShowDialog() == DialogResult.OK)
+                {
+                    Global.Save_Folder_Name = fbd.SelectedPath;
+                    Registry.Registry_Save_Folder_Write();
+
+                    //顧客一覧読み込み
+                    Global.Current_Select_User = "";
+                    Client_List_Read();
+                }
+            }
         }
 
         //工事履歴選択

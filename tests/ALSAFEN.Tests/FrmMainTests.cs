@@ -1,5 +1,8 @@
+using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,7 +12,17 @@ namespace ALSAFEN.Tests
     {
         static DataGridView Grid(Form form, string name)
         {
-            return (DataGridView)form.Controls.Find(name, true)[0];
+            return TestData.Find<DataGridView>(form, name);
+        }
+
+        static void Input(Form form, string name, string text)
+        {
+            TestData.Find<TextBox>(form, name).Text = text;
+        }
+
+        static void Click(Form form, string name)
+        {
+            TestData.Find<Button>(form, name).PerformClick();
         }
 
         [Fact]
@@ -45,6 +58,80 @@ namespace ALSAFEN.Tests
                     Assert.Equal(Color.FromArgb(255, 0, 0), dgv[1, 0].Style.BackColor);
                     Assert.Equal(Color.FromArgb(0, 255, 0), dgv[2, 0].Style.BackColor);
                 }
+            }
+        }
+    
+        [Fact]
+        public void Registering_A_Client_Saves_It_And_Editing_Its_Name_Renames_Its_Folder_With_Its_Histories()
+        {
+            using (var data = new TestData())
+            using (var form = new FrmMain())
+            {
+                form.Show();
+                Input(form, "TxtCode", "101");
+                Input(form, "TxtName", "田中");
+                Input(form, "TxtSite", "第一サイト");
+                Input(form, "TxtTel", "03-0000-0000");
+                Click(form, "BtnClientAdd");
+
+                string folder = Path.Combine(data.Save_Folder, "USER_DATA", "101_田中");
+                string[] lines = File.ReadAllLines(Path.Combine(folder, "UserData.csv"), Encoding.GetEncoding("shift_jis"));
+                Assert.Equal("101_田中", TestData.Find<ComboBox>(form, "CmbClient").Text);
+                Assert.Equal(new[] { "101", "田中", "", "第一サイト", "", "", "03-0000-0000", "", "" }, lines.Take(9));
+                Assert.Equal(DateTime.Now.ToString("yyyy/MM/dd"), lines[9]);
+                Assert.Equal(92, File.ReadAllLines(Path.Combine(folder, "MakerData.csv")).Length);
+
+                Input(form, "TxtJobName", "現場A");
+                Click(form, "BtnHistoryAdd");
+                Input(form, "TxtName", "佐藤");
+                Click(form, "BtnClientEdit");
+
+                Assert.False(Directory.Exists(folder));
+                Assert.Equal("101_佐藤", TestData.Find<ComboBox>(form, "CmbClient").Text);
+                Assert.Equal("1_現場A", TestData.Find<ComboBox>(form, "CmbHistory").Text);
+                Assert.Equal("佐藤", Global.Client_List.Single().Name);
+            }
+        }
+
+        [Fact]
+        public void Job_Histories_Come_Back_Sorted_And_A_New_One_Takes_The_Next_Code_And_Can_Be_Renamed()
+        {
+            using (var data = new TestData())
+            {
+                data.History_Make("001", "顧客A", "10", "現場10");
+                FileRW.History_Data_Write("001_顧客A", "2", "現場2");
+                Assert.Equal(new[] { "2", "10" }, FileRW.History_Data_Read("001_顧客A").Select(h => h.JobCode));
+
+                using (var form = new FrmMain())
+                {
+                    form.Show();
+                    Input(form, "TxtJobName", "現場11");
+                    Click(form, "BtnHistoryAdd");
+                    Assert.Equal("11_現場11", TestData.Find<ComboBox>(form, "CmbHistory").Text);
+
+                    Input(form, "TxtJobName", "改名");
+                    Click(form, "BtnHistoryRename");
+                    Assert.Equal("11_改名", TestData.Find<ComboBox>(form, "CmbHistory").Text);
+                    Assert.Equal("改名", Global.Current_Select_JobName);
+                    Assert.Equal("改名", FileRW.History_Data_Read("001_顧客A").Last().JobName);
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData("")]
+        [InlineData("現場A")]
+        public void An_Empty_Or_Used_Job_Name_Is_Refused(string job_name)
+        {
+            using (var data = new TestData())
+            using (var form = new FrmMain())
+            {
+                data.History_Make("001", "顧客A", "1", "現場A");
+                form.Show();
+                Input(form, "TxtJobName", job_name);
+
+                Assert.Equal(1, TestData.Message_Box_Close(() => Click(form, "BtnHistoryAdd")));
+                Assert.Single(FileRW.History_Data_Read("001_顧客A"));
             }
         }
     }

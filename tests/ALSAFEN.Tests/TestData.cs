@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -30,6 +32,36 @@ namespace ALSAFEN.Tests
         public void Dispose()
         {
             Directory.Delete(Save_Folder, true);
+        }
+
+        /// <summary>
+        /// A control of a form, by its name.
+        /// </summary>
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Runs the action while a timer closes each message box that it opens; returns how many it closed.
+        /// </summary>
+        public static int Message_Box_Close(Action action)
+        {
+            int closed = 0;
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                    {
+                        form.Close();
+                        closed++;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return closed;
         }
 
         /// <summary>
