@@ -37,6 +37,10 @@ namespace ALSAFEN
             this.ChkPV = new System.Windows.Forms.CheckBox();
             this.DgvMeasureList = new System.Windows.Forms.DataGridView();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.IVH2020から転送BToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.label11 = new System.Windows.Forms.Label();
+            this.BtnForwardImport = new System.Windows.Forms.Button();
+            this.DgvForwardList = new System.Windows.Forms.DataGridView();
             this.保存先フォルダ設定SToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
@@ -62,12 +66,14 @@ namespace ALSAFEN
             this.menuStrip1.SuspendLayout();
             this.GrpHistory.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DgvMeasureList)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DgvForwardList)).BeginInit();
             this.SuspendLayout();
             // 
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.保存先フォルダ設定SToolStripMenuItem});
+            this.保存先フォルダ設定SToolStripMenuItem,
+            this.IVH2020から転送BToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1184, 24);
@@ -249,6 +255,46 @@ namespace ALSAFEN
             this.BtnHistoryRename.UseVisualStyleBackColor = true;
             this.BtnHistoryRename.Click += new System.EventHandler(this.BtnHistoryRename_Click);
             // 
+            // IVH2020から転送BToolStripMenuItem
+            // 
+            this.IVH2020から転送BToolStripMenuItem.Name = "IVH2020から転送BToolStripMenuItem";
+            this.IVH2020から転送BToolStripMenuItem.Size = new System.Drawing.Size(123, 20);
+            this.IVH2020から転送BToolStripMenuItem.Text = "IVH2020から転送(&B)";
+            this.IVH2020から転送BToolStripMenuItem.Click += new System.EventHandler(this.IVH2020から転送BToolStripMenuItem_Click);
+            // 
+            // label11
+            // 
+            this.label11.AutoSize = true;
+            this.label11.Location = new System.Drawing.Point(12, 532);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(53, 12);
+            this.label11.TabIndex = 6;
+            this.label11.Text = "転送リスト";
+            // 
+            // BtnForwardImport
+            // 
+            this.BtnForwardImport.Location = new System.Drawing.Point(1072, 526);
+            this.BtnForwardImport.Name = "BtnForwardImport";
+            this.BtnForwardImport.Size = new System.Drawing.Size(100, 23);
+            this.BtnForwardImport.TabIndex = 7;
+            this.BtnForwardImport.Text = "履歴へ取込";
+            this.BtnForwardImport.UseVisualStyleBackColor = true;
+            this.BtnForwardImport.Click += new System.EventHandler(this.BtnForwardImport_Click);
+            // 
+            // DgvForwardList
+            // 
+            this.DgvForwardList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.DgvForwardList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DgvForwardList.Location = new System.Drawing.Point(12, 555);
+            this.DgvForwardList.Name = "DgvForwardList";
+            this.DgvForwardList.RowTemplate.Height = 21;
+            this.DgvForwardList.Size = new System.Drawing.Size(1160, 194);
+            this.DgvForwardList.TabIndex = 8;
+            this.DgvForwardList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvForwardList_CellValueChanged);
+            this.DgvForwardList.CurrentCellDirtyStateChanged += new System.EventHandler(this.DataGridView_CurrentCellDirtyStateChanged);
+            // 
             // GrpClient
             // 
             this.GrpClient.Controls.Add(this.CmbClient);
@@ -354,6 +400,9 @@ namespace ALSAFEN
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1184, 761);
+            this.Controls.Add(this.DgvForwardList);
+            this.Controls.Add(this.BtnForwardImport);
+            this.Controls.Add(this.label11);
             this.Controls.Add(this.DgvMeasureList);
             this.Controls.Add(this.ChkPV);
             this.Controls.Add(this.GrpHistory);
@@ -370,6 +419,7 @@ namespace ALSAFEN
             this.GrpHistory.ResumeLayout(false);
             this.GrpHistory.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DgvMeasureList)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DgvForwardList)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -387,6 +437,10 @@ namespace ALSAFEN
         private System.Windows.Forms.DataGridView DgvMeasureList;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem 保存先フォルダ設定SToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem IVH2020から転送BToolStripMenuItem;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Button BtnForwardImport;
+        private System.Windows.Forms.DataGridView DgvForwardList;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label5;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -24,9 +25,13 @@ namespace ALSAFEN
         private void FrmMain_Load(object sender, EventArgs e)
         {
             DgvMeasureList_Init();
+            DataGridView_Column_Init(DgvForwardList);
 
             //顧客一覧読み込み
             Client_List_Read();
+
+            //転送リスト読み込み
+            Forward_List_Read();
         }
 
         //顧客一覧読み込み
@@ -208,6 +213,7 @@ namespace ALSAFEN
                     //顧客一覧読み込み
                     Global.Current_Select_User = "";
                     Client_List_Read();
+                    Forward_List_Read();
                 }
             }
         }
@@ -224,13 +230,19 @@ namespace ALSAFEN
         //測定リスト読み込み（チェックマークと波形カラーを復元）
         private void Measure_List_Read()
         {
-            Global.Measure_List = FileRW.Measure_Data_All_Read(Global.Save_Folder_Name + Global.User_Folder_Name + "\\"
-                                                               + Global.Current_Select_User + "\\"
-                                                               + Global.Current_Select_JobCode + "_" + Global.Current_Select_JobName);
+            Global.Measure_List = FileRW.Measure_Data_All_Read(History_Folder_Get());
             FileRW.CheckMark_Data_Read(Global.Current_Select_User, Global.Current_Select_JobCode, Global.Current_Select_JobName, ref Global.Measure_List);
             FileRW.WaveColor_Data_Read(Global.Current_Select_User, Global.Current_Select_JobCode, Global.Current_Select_JobName, ref Global.Measure_List);
 
             Measure_List_Display();
+        }
+
+        //選択中の工事履歴フォルダ
+        private string History_Folder_Get()
+        {
+            return Global.Save_Folder_Name + Global.User_Folder_Name + "\\"
+                   + Global.Current_Select_User + "\\"
+                   + Global.Current_Select_JobCode + "_" + Global.Current_Select_JobName;
         }
 
         //測定リスト表示
@@ -277,7 +289,69 @@ namespace ALSAFEN
             {
                 dgv.Columns[header].FillWeight = 50;
             }
-            DGV.DataGridView_Setting(dgv, true, false, false);
+            DGV.DataGridView_Setting(dgv, false, false, false);
+
+            //チェックボックス以外は編集不可
+            foreach (DataGridViewColumn col in dgv.Columns)
+            {
+                col.ReadOnly = (col.Index != 0);
+            }
+        }
+
+        //チェックボックスの変更をすぐに確定する
+        private void DataGridView_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+            if (dgv.IsCurrentCellDirty == true && dgv.CurrentCell.ColumnIndex == 0)
+            {
+                dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            }
+        }
+
+        //転送リスト読み込み
+        private void Forward_List_Read()
+        {
+            Global.Forward_List = FileRW.Measure_Data_All_Read(Global.Save_Folder_Name + Global.Forward_Folder_Name);
+
+            DGV.DataGridView_Clear(DgvForwardList);
+            foreach (ClassMeasureList forward_data in Global.Forward_List)
+            {
+                DGV.DataGridView_Update(DgvForwardList, forward_data, Global.MEASURE_RESULT_LIST_TRANSFER_DISPLAY, false);
+            }
+        }
+
+        //転送リストのチェックマーク
+        private void DgvForwardList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+            {
+                Global.Forward_List[e.RowIndex].CheckMark = (bool)DgvForwardList[0, e.RowIndex].Value;
+            }
+        }
+
+        //IVH2020から転送
+        private void IVH2020から転送BToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (FileRW.IVH2020_Transfer() == true)
+            {
+                Forward_List_Read();
+            }
+        }
+
+        //チェックした転送データを選択中の工事履歴へ取込
+        private void BtnForwardImport_Click(object sender, EventArgs e)
+        {
+            if (CmbHistory.SelectedIndex >= 0)
+            {
+                Program.Forward_Select_Data_Check();
+                foreach (ClassMeasureList forward_data in Global.Forward_Select_List)
+                {
+                    File.Copy(forward_data.FileName, History_Folder_Get() + "\\" + Path.GetFileName(forward_data.FileName), true);
+                }
+
+                //測定リスト読み込み
+                Measure_List_Read();
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace ALSAFEN.Tests
@@ -52,6 +53,29 @@ namespace ALSAFEN.Tests
                 Assert.Equal("5.000", measure.RatedCapacity);
                 Assert.Equal("39.9", measure.Raw_Data.WaveData_Volgate[399]);
                 Assert.Equal("0.4", measure.Raw_Data.WaveData_Wattage[399]);
+            }
+        }
+    
+        [Fact]
+        public void Measure_Data_Transfer_Copies_Every_File_Flat_And_The_Transfer_List_Reads_Only_Measurements()
+        {
+            using (var data = new TestData())
+            {
+                string source = Path.Combine(data.Save_Folder, "drive");
+                Directory.CreateDirectory(Path.Combine(source, "a"));
+                Directory.CreateDirectory(Path.Combine(source, "b", "c"));
+                TestData.Measure_File_Write(Path.Combine(source, "a", "x_0002-01-01.csv"), "8.6", "0002-01-01", 120);
+                TestData.Measure_File_Write(Path.Combine(source, "b", "c", "x_0002-01-01.csv"), "8.6", "0002-01-09", 120);
+                TestData.Measure_File_Write(Path.Combine(source, "b", "y_0002-01-02.csv"), "8.6", "0002-01-02", 120);
+                File.WriteAllText(Path.Combine(source, "readme.txt"), "");
+
+                FileRW.Measure_Data_Transfer(source);
+
+                string forward = Path.Combine(data.Save_Folder, "FORWARD_DATA");
+                string last = Directory.GetFiles(source, "x_0002-01-01.csv", SearchOption.AllDirectories).Last();
+                Assert.Equal(new[] { "readme.txt", "x_0002-01-01.csv", "y_0002-01-02.csv" }, Directory.GetFiles(forward).Select(Path.GetFileName).OrderBy(f => f));
+                Assert.Equal(File.ReadAllText(last), File.ReadAllText(Path.Combine(forward, "x_0002-01-01.csv")));
+                Assert.Equal(2, FileRW.Measure_Data_All_Read(forward).Count);
             }
         }
     }

@@ -134,5 +134,35 @@ namespace ALSAFEN.Tests
                 Assert.Single(FileRW.History_Data_Read("001_顧客A"));
             }
         }
+    
+        [Fact]
+        public void Ticked_Transfers_Are_Filed_Under_The_Selected_Job_History_In_List_Order()
+        {
+            using (var data = new TestData())
+            {
+                string history = data.History_Make("001", "顧客A", "1", "現場A");
+                string forward = Path.Combine(data.Save_Folder, "FORWARD_DATA");
+                Directory.CreateDirectory(forward);
+                foreach (string code in new[] { "0002-01-01", "0002-01-02", "0002-01-03" })
+                {
+                    TestData.Measure_File_Write(Path.Combine(forward, "t_" + code + ".csv"), "8.6", code, 120);
+                }
+
+                using (var form = new FrmMain())
+                {
+                    form.Show();
+                    DataGridView transfer = Grid(form, "DgvForwardList");
+                    Assert.Equal(3, transfer.Rows.Count);
+                    transfer[0, 2].Value = true;
+                    transfer[0, 0].Value = true;
+                    Click(form, "BtnForwardImport");
+
+                    Assert.Equal(new[] { "t_0002-01-01.csv", "t_0002-01-03.csv" }, Global.Forward_Select_List.Select(f => Path.GetFileName(f.FileName)));
+                    Assert.Equal(new[] { "01", "03" }, Global.Measure_List.Select(m => m.Serial));
+                    Assert.Equal(2, Grid(form, "DgvMeasureList").Rows.Count);
+                    Assert.True(File.Exists(Path.Combine(history, "t_0002-01-03.csv")));
+                }
+            }
+        }
     }
 }
