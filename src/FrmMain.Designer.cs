@@ -37,6 +37,7 @@ namespace ALSAFEN
             this.ChkPV = new System.Windows.Forms.CheckBox();
             this.DgvMeasureList = new System.Windows.Forms.DataGridView();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.IVH2000から転送AToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.IVH2020から転送BToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.label11 = new System.Windows.Forms.Label();
             this.BtnForwardImport = new System.Windows.Forms.Button();
@@ -73,6 +74,7 @@ namespace ALSAFEN
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.保存先フォルダ設定SToolStripMenuItem,
+            this.IVH2000から転送AToolStripMenuItem,
             this.IVH2020から転送BToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -254,6 +256,13 @@ namespace ALSAFEN
             this.BtnHistoryRename.Text = "工事履歴名変更";
             this.BtnHistoryRename.UseVisualStyleBackColor = true;
             this.BtnHistoryRename.Click += new System.EventHandler(this.BtnHistoryRename_Click);
+            // 
+            // IVH2000から転送AToolStripMenuItem
+            // 
+            this.IVH2000から転送AToolStripMenuItem.Name = "IVH2000から転送AToolStripMenuItem";
+            this.IVH2000から転送AToolStripMenuItem.Size = new System.Drawing.Size(123, 20);
+            this.IVH2000から転送AToolStripMenuItem.Text = "IVH2000から転送(&A)";
+            this.IVH2000から転送AToolStripMenuItem.Click += new System.EventHandler(this.IVH2000から転送AToolStripMenuItem_Click);
             // 
             // IVH2020から転送BToolStripMenuItem
             // 
@@ -437,6 +446,7 @@ namespace ALSAFEN
         private System.Windows.Forms.DataGridView DgvMeasureList;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem 保存先フォルダ設定SToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem IVH2000から転送AToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem IVH2020から転送BToolStripMenuItem;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.Button BtnForwardImport;

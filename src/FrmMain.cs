@@ -24,6 +24,9 @@ namespace ALSAFEN
         //画面がロードされた時に表示
         private void FrmMain_Load(object sender, EventArgs e)
         {
+            //USBデバイスのフラグを初期化
+            UsbDriver.Usb_Flg_Init();
+
             DgvMeasureList_Init();
             DataGridView_Column_Init(DgvForwardList);
 
@@ -326,6 +329,15 @@ namespace ALSAFEN
             if (e.RowIndex >= 0 && e.ColumnIndex == 0)
             {
                 Global.Forward_List[e.RowIndex].CheckMark = (bool)DgvForwardList[0, e.RowIndex].Value;
+            }
+        }
+
+        //IVH2000から転送
+        private void IVH2000から転送AToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Program.IVH2000_Transfer() == true)
+            {
+                Forward_List_Read();
             }
         }
 
