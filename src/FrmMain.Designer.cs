@@ -37,6 +37,31 @@ namespace ALSAFEN
             this.ChkPV = new System.Windows.Forms.CheckBox();
             this.DgvMeasureList = new System.Windows.Forms.DataGridView();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.GrpCorrect = new System.Windows.Forms.GroupBox();
+            this.ChkCorrect = new System.Windows.Forms.CheckBox();
+            this.BtnDelete = new System.Windows.Forms.Button();
+            this.label12 = new System.Windows.Forms.Label();
+            this.TxtAlpha = new System.Windows.Forms.TextBox();
+            this.label13 = new System.Windows.Forms.Label();
+            this.TxtParallel = new System.Windows.Forms.TextBox();
+            this.label14 = new System.Windows.Forms.Label();
+            this.TxtIsc = new System.Windows.Forms.TextBox();
+            this.label15 = new System.Windows.Forms.Label();
+            this.TxtBeta = new System.Windows.Forms.TextBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.TxtSeries = new System.Windows.Forms.TextBox();
+            this.label17 = new System.Windows.Forms.Label();
+            this.TxtVoc = new System.Windows.Forms.TextBox();
+            this.label18 = new System.Windows.Forms.Label();
+            this.TxtRs = new System.Windows.Forms.TextBox();
+            this.label19 = new System.Windows.Forms.Label();
+            this.TxtK = new System.Windows.Forms.TextBox();
+            this.label20 = new System.Windows.Forms.Label();
+            this.TxtPmRt = new System.Windows.Forms.TextBox();
+            this.label21 = new System.Windows.Forms.Label();
+            this.TxtPmJdg = new System.Windows.Forms.TextBox();
+            this.label22 = new System.Windows.Forms.Label();
+            this.TxtFfJdg = new System.Windows.Forms.TextBox();
             this.IVH2000から転送AToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.IVH2020から転送BToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.label11 = new System.Windows.Forms.Label();
@@ -64,6 +89,7 @@ namespace ALSAFEN
             this.BtnHistoryAdd = new System.Windows.Forms.Button();
             this.BtnHistoryRename = new System.Windows.Forms.Button();
             this.GrpClient.SuspendLayout();
+            this.GrpCorrect.SuspendLayout();
             this.menuStrip1.SuspendLayout();
             this.GrpHistory.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DgvMeasureList)).BeginInit();
@@ -304,6 +330,235 @@ namespace ALSAFEN
             this.DgvForwardList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvForwardList_CellValueChanged);
             this.DgvForwardList.CurrentCellDirtyStateChanged += new System.EventHandler(this.DataGridView_CurrentCellDirtyStateChanged);
             // 
+            // GrpCorrect
+            // 
+            this.GrpCorrect.Controls.Add(this.label12);
+            this.GrpCorrect.Controls.Add(this.TxtAlpha);
+            this.GrpCorrect.Controls.Add(this.label13);
+            this.GrpCorrect.Controls.Add(this.TxtParallel);
+            this.GrpCorrect.Controls.Add(this.label14);
+            this.GrpCorrect.Controls.Add(this.TxtIsc);
+            this.GrpCorrect.Controls.Add(this.label15);
+            this.GrpCorrect.Controls.Add(this.TxtBeta);
+            this.GrpCorrect.Controls.Add(this.label16);
+            this.GrpCorrect.Controls.Add(this.TxtSeries);
+            this.GrpCorrect.Controls.Add(this.label17);
+            this.GrpCorrect.Controls.Add(this.TxtVoc);
+            this.GrpCorrect.Controls.Add(this.label18);
+            this.GrpCorrect.Controls.Add(this.TxtRs);
+            this.GrpCorrect.Controls.Add(this.label19);
+            this.GrpCorrect.Controls.Add(this.TxtK);
+            this.GrpCorrect.Controls.Add(this.label20);
+            this.GrpCorrect.Controls.Add(this.TxtPmRt);
+            this.GrpCorrect.Controls.Add(this.label21);
+            this.GrpCorrect.Controls.Add(this.TxtPmJdg);
+            this.GrpCorrect.Controls.Add(this.label22);
+            this.GrpCorrect.Controls.Add(this.TxtFfJdg);
+            this.GrpCorrect.Controls.Add(this.ChkCorrect);
+            this.GrpCorrect.Location = new System.Drawing.Point(12, 173);
+            this.GrpCorrect.Name = "GrpCorrect";
+            this.GrpCorrect.Size = new System.Drawing.Size(1160, 70);
+            this.GrpCorrect.TabIndex = 2;
+            this.GrpCorrect.TabStop = false;
+            this.GrpCorrect.Text = "補正";
+            // 
+            // ChkCorrect
+            // 
+            this.ChkCorrect.AutoSize = true;
+            this.ChkCorrect.Location = new System.Drawing.Point(10, 36);
+            this.ChkCorrect.Name = "ChkCorrect";
+            this.ChkCorrect.Size = new System.Drawing.Size(48, 16);
+            this.ChkCorrect.TabIndex = 22;
+            this.ChkCorrect.Text = "補正";
+            this.ChkCorrect.UseVisualStyleBackColor = true;
+            this.ChkCorrect.CheckedChanged += new System.EventHandler(this.ChkCorrect_CheckedChanged);
+            // 
+            // label12
+            // 
+            this.label12.AutoSize = true;
+            this.label12.Location = new System.Drawing.Point(80, 18);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(12, 12);
+            this.label12.TabIndex = 0;
+            this.label12.Text = "α";
+            // 
+            // TxtAlpha
+            // 
+            this.TxtAlpha.Location = new System.Drawing.Point(80, 34);
+            this.TxtAlpha.Name = "TxtAlpha";
+            this.TxtAlpha.Size = new System.Drawing.Size(90, 19);
+            this.TxtAlpha.TabIndex = 1;
+            // 
+            // label13
+            // 
+            this.label13.AutoSize = true;
+            this.label13.Location = new System.Drawing.Point(178, 18);
+            this.label13.Name = "label13";
+            this.label13.Size = new System.Drawing.Size(36, 12);
+            this.label13.TabIndex = 2;
+            this.label13.Text = "並列数";
+            // 
+            // TxtParallel
+            // 
+            this.TxtParallel.Location = new System.Drawing.Point(178, 34);
+            this.TxtParallel.Name = "TxtParallel";
+            this.TxtParallel.Size = new System.Drawing.Size(90, 19);
+            this.TxtParallel.TabIndex = 3;
+            // 
+            // label14
+            // 
+            this.label14.AutoSize = true;
+            this.label14.Location = new System.Drawing.Point(276, 18);
+            this.label14.Name = "label14";
+            this.label14.Size = new System.Drawing.Size(36, 12);
+            this.label14.TabIndex = 4;
+            this.label14.Text = "Isc";
+            // 
+            // TxtIsc
+            // 
+            this.TxtIsc.Location = new System.Drawing.Point(276, 34);
+            this.TxtIsc.Name = "TxtIsc";
+            this.TxtIsc.Size = new System.Drawing.Size(90, 19);
+            this.TxtIsc.TabIndex = 5;
+            // 
+            // label15
+            // 
+            this.label15.AutoSize = true;
+            this.label15.Location = new System.Drawing.Point(374, 18);
+            this.label15.Name = "label15";
+            this.label15.Size = new System.Drawing.Size(12, 12);
+            this.label15.TabIndex = 6;
+            this.label15.Text = "β";
+            // 
+            // TxtBeta
+            // 
+            this.TxtBeta.Location = new System.Drawing.Point(374, 34);
+            this.TxtBeta.Name = "TxtBeta";
+            this.TxtBeta.Size = new System.Drawing.Size(90, 19);
+            this.TxtBeta.TabIndex = 7;
+            // 
+            // label16
+            // 
+            this.label16.AutoSize = true;
+            this.label16.Location = new System.Drawing.Point(472, 18);
+            this.label16.Name = "label16";
+            this.label16.Size = new System.Drawing.Size(36, 12);
+            this.label16.TabIndex = 8;
+            this.label16.Text = "直列数";
+            // 
+            // TxtSeries
+            // 
+            this.TxtSeries.Location = new System.Drawing.Point(472, 34);
+            this.TxtSeries.Name = "TxtSeries";
+            this.TxtSeries.Size = new System.Drawing.Size(90, 19);
+            this.TxtSeries.TabIndex = 9;
+            // 
+            // label17
+            // 
+            this.label17.AutoSize = true;
+            this.label17.Location = new System.Drawing.Point(570, 18);
+            this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(36, 12);
+            this.label17.TabIndex = 10;
+            this.label17.Text = "Voc";
+            // 
+            // TxtVoc
+            // 
+            this.TxtVoc.Location = new System.Drawing.Point(570, 34);
+            this.TxtVoc.Name = "TxtVoc";
+            this.TxtVoc.Size = new System.Drawing.Size(90, 19);
+            this.TxtVoc.TabIndex = 11;
+            // 
+            // label18
+            // 
+            this.label18.AutoSize = true;
+            this.label18.Location = new System.Drawing.Point(668, 18);
+            this.label18.Name = "label18";
+            this.label18.Size = new System.Drawing.Size(24, 12);
+            this.label18.TabIndex = 12;
+            this.label18.Text = "Rs";
+            // 
+            // TxtRs
+            // 
+            this.TxtRs.Location = new System.Drawing.Point(668, 34);
+            this.TxtRs.Name = "TxtRs";
+            this.TxtRs.Size = new System.Drawing.Size(90, 19);
+            this.TxtRs.TabIndex = 13;
+            // 
+            // label19
+            // 
+            this.label19.AutoSize = true;
+            this.label19.Location = new System.Drawing.Point(766, 18);
+            this.label19.Name = "label19";
+            this.label19.Size = new System.Drawing.Size(12, 12);
+            this.label19.TabIndex = 14;
+            this.label19.Text = "k";
+            // 
+            // TxtK
+            // 
+            this.TxtK.Location = new System.Drawing.Point(766, 34);
+            this.TxtK.Name = "TxtK";
+            this.TxtK.Size = new System.Drawing.Size(90, 19);
+            this.TxtK.TabIndex = 15;
+            // 
+            // label20
+            // 
+            this.label20.AutoSize = true;
+            this.label20.Location = new System.Drawing.Point(864, 18);
+            this.label20.Name = "label20";
+            this.label20.Size = new System.Drawing.Size(48, 12);
+            this.label20.TabIndex = 16;
+            this.label20.Text = "定格容量";
+            // 
+            // TxtPmRt
+            // 
+            this.TxtPmRt.Location = new System.Drawing.Point(864, 34);
+            this.TxtPmRt.Name = "TxtPmRt";
+            this.TxtPmRt.Size = new System.Drawing.Size(90, 19);
+            this.TxtPmRt.TabIndex = 17;
+            // 
+            // label21
+            // 
+            this.label21.AutoSize = true;
+            this.label21.Location = new System.Drawing.Point(962, 18);
+            this.label21.Name = "label21";
+            this.label21.Size = new System.Drawing.Size(48, 12);
+            this.label21.TabIndex = 18;
+            this.label21.Text = "Pm閾値";
+            // 
+            // TxtPmJdg
+            // 
+            this.TxtPmJdg.Location = new System.Drawing.Point(962, 34);
+            this.TxtPmJdg.Name = "TxtPmJdg";
+            this.TxtPmJdg.Size = new System.Drawing.Size(90, 19);
+            this.TxtPmJdg.TabIndex = 19;
+            // 
+            // label22
+            // 
+            this.label22.AutoSize = true;
+            this.label22.Location = new System.Drawing.Point(1060, 18);
+            this.label22.Name = "label22";
+            this.label22.Size = new System.Drawing.Size(48, 12);
+            this.label22.TabIndex = 20;
+            this.label22.Text = "FF閾値";
+            // 
+            // TxtFfJdg
+            // 
+            this.TxtFfJdg.Location = new System.Drawing.Point(1060, 34);
+            this.TxtFfJdg.Name = "TxtFfJdg";
+            this.TxtFfJdg.Size = new System.Drawing.Size(90, 19);
+            this.TxtFfJdg.TabIndex = 21;
+            // 
+            // BtnDelete
+            // 
+            this.BtnDelete.Location = new System.Drawing.Point(960, 251);
+            this.BtnDelete.Name = "BtnDelete";
+            this.BtnDelete.Size = new System.Drawing.Size(100, 23);
+            this.BtnDelete.TabIndex = 9;
+            this.BtnDelete.Text = "削除";
+            this.BtnDelete.UseVisualStyleBackColor = true;
+            this.BtnDelete.Click += new System.EventHandler(this.BtnDelete_Click);
+            // 
             // GrpClient
             // 
             this.GrpClient.Controls.Add(this.CmbClient);
@@ -403,6 +658,10 @@ namespace ALSAFEN
             this.DgvMeasureList.RowTemplate.Height = 21;
             this.DgvMeasureList.Size = new System.Drawing.Size(1160, 240);
             this.DgvMeasureList.TabIndex = 4;
+            this.DgvMeasureList.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvMeasureList_CellDoubleClick);
+            this.DgvMeasureList.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvMeasureList_CellEndEdit);
+            this.DgvMeasureList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvMeasureList_CellValueChanged);
+            this.DgvMeasureList.CurrentCellDirtyStateChanged += new System.EventHandler(this.DataGridView_CurrentCellDirtyStateChanged);
             // 
             // FrmMain
             // 
@@ -413,6 +672,8 @@ namespace ALSAFEN
             this.Controls.Add(this.BtnForwardImport);
             this.Controls.Add(this.label11);
             this.Controls.Add(this.DgvMeasureList);
+            this.Controls.Add(this.BtnDelete);
+            this.Controls.Add(this.GrpCorrect);
             this.Controls.Add(this.ChkPV);
             this.Controls.Add(this.GrpHistory);
             this.Controls.Add(this.GrpClient);
@@ -423,6 +684,8 @@ namespace ALSAFEN
             this.Load += new System.EventHandler(this.FrmMain_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
+            this.GrpCorrect.ResumeLayout(false);
+            this.GrpCorrect.PerformLayout();
             this.GrpClient.ResumeLayout(false);
             this.GrpClient.PerformLayout();
             this.GrpHistory.ResumeLayout(false);
@@ -451,6 +714,31 @@ namespace ALSAFEN
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.Button BtnForwardImport;
         private System.Windows.Forms.DataGridView DgvForwardList;
+        private System.Windows.Forms.GroupBox GrpCorrect;
+        private System.Windows.Forms.CheckBox ChkCorrect;
+        private System.Windows.Forms.Button BtnDelete;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.TextBox TxtAlpha;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.TextBox TxtParallel;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.TextBox TxtIsc;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.TextBox TxtBeta;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.TextBox TxtSeries;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.TextBox TxtVoc;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.TextBox TxtRs;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.TextBox TxtK;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.TextBox TxtPmRt;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.TextBox TxtPmJdg;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.TextBox TxtFfJdg;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label5;

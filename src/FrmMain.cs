@@ -237,6 +237,24 @@ namespace ALSAFEN
             FileRW.CheckMark_Data_Read(Global.Current_Select_User, Global.Current_Select_JobCode, Global.Current_Select_JobName, ref Global.Measure_List);
             FileRW.WaveColor_Data_Read(Global.Current_Select_User, Global.Current_Select_JobCode, Global.Current_Select_JobName, ref Global.Measure_List);
 
+            //工事履歴の補正値読み込み
+            FileRW.Correct_Read(out ClassCorrect correct);
+            TxtAlpha.Text = correct.Alpha;
+            TxtParallel.Text = correct.Parallel;
+            TxtIsc.Text = correct.Isc;
+            TxtBeta.Text = correct.Beta;
+            TxtSeries.Text = correct.Series;
+            TxtVoc.Text = correct.Voc;
+            TxtRs.Text = correct.Rs;
+            TxtK.Text = correct.K;
+            TxtPmRt.Text = correct.PmRt;
+            TxtPmJdg.Text = correct.PmJdg;
+            TxtFfJdg.Text = correct.FfJdg;
+            if (Global.Correct_Enable_Flg == true)
+            {
+                Measure_Correct();
+            }
+
             Measure_List_Display();
         }
 
@@ -276,6 +294,7 @@ namespace ALSAFEN
             {
                 DataGridView_Column_Init(DgvMeasureList, "IV");
             }
+            DgvMeasureList.Columns["測定メモ"].ReadOnly = false;
         }
 
         //グリッドの列作成（チェックボックス列、カラー列、測定値の列）
@@ -309,6 +328,141 @@ namespace ALSAFEN
             {
                 dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
+        }
+
+        //測定リストのチェックマーク
+        private void DgvMeasureList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+            {
+                ClassMeasureList measure_data = Global.Measure_List[e.RowIndex];
+                measure_data.CheckMark = (bool)DgvMeasureList[0, e.RowIndex].Value;
+                DgvMeasureList.Rows[e.RowIndex].DefaultCellStyle.BackColor = Program.CheckMark_Color_Get(measure_data.CheckMark);
+                FileRW.CheckMark_Data_Write(Global.Current_Select_User, Global.Current_Select_JobCode, Global.Current_Select_JobName);
+            }
+        }
+
+        //測定メモの編集
+        private void DgvMeasureList_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (DgvMeasureList.Columns[e.ColumnIndex].Name == "測定メモ")
+            {
+                ClassMeasureList measure_data = Global.Measure_List[e.RowIndex];
+                measure_data.MeasMemo = Convert.ToString(DgvMeasureList[e.ColumnIndex, e.RowIndex].Value);
+                FileRW.Memo_Data_Write(measure_data);
+            }
+        }
+
+        //ダブルクリック時にカラーダイアログを表示する（IV・PVの波形カラー）
+        private void DgvMeasureList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+            {
+                return;
+            }
+
+            string col_name = DgvMeasureList.Columns[e.ColumnIndex].Name;
+            if (col_name == "IV" || col_name == "PV")
+            {
+                ClassMeasureList measure_data = Global.Measure_List[e.RowIndex];
+                using (ColorDialog c = new ColorDialog())
+                {
+                    c.Color = DgvMeasureList[e.ColumnIndex, e.RowIndex].Style.BackColor;
+
+                    if (c.ShowDialog() == DialogResult.OK)
+                    {
+                        if (col_name == "IV")
+                        {
+                            measure_data.Wave_IV_Color = c.Color;
+                        }
+                        else
+                        {
+                            measure_data.Wave_PV_Color = c.Color;
+                        }
+                        DgvMeasureList[e.ColumnIndex, e.RowIndex].Style.BackColor = c.Color;
+                        FileRW.WaveColor_Data_Write(Global.Current_Select_User, Global.Current_Select_JobCode, Global.Current_Select_JobName);
+                    }
+                }
+            }
+        }
+
+        //チェックした測定データを削除
+        private void BtnDelete_Click(object sender, EventArgs e)
+        {
+            List<ClassMeasureList> delete_list = Program.Measure_Select_Data_Check();
+            if (delete_list.Count > 0 &&
+                MessageBox.Show("チェックした測定データを削除しますか？", "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                foreach (ClassMeasureList measure_data in delete_list)
+                {
+                    FileRW.Measure_Data_Delete(measure_data.FileName);
+                }
+                //保存済みのチェックマークは並びが合わなくなるため削除
+                FileRW.CheckMark_Data_Delete(Global.Current_Select_User, Global.Current_Select_JobCode, Global.Current_Select_JobName);
+
+                Measure_List_Read();
+            }
+        }
+
+        //補正計算
+        private void Measure_Correct()
+        {
+            Calculate.Measure_Correct(TxtAlpha.Text, TxtParallel.Text, TxtIsc.Text, TxtBeta.Text, TxtSeries.Text, TxtVoc.Text,
+                                      TxtRs.Text, TxtK.Text, TxtPmRt.Text, TxtPmJdg.Text, TxtFfJdg.Text);
+        }
+
+        //補正値の入力チェック（数値であり、設定範囲内であるか）
+        private bool Correct_Input_Check()
+        {
+            string[] name = { "α", "並列数", "Isc", "β", "直列数", "Voc", "Rs", "k", "定格容量", "Pm閾値", "FF閾値" };
+            TextBox[] input = { TxtAlpha, TxtParallel, TxtIsc, TxtBeta, TxtSeries, TxtVoc, TxtRs, TxtK, TxtPmRt, TxtPmJdg, TxtFfJdg };
+            double[] min = { Global.ALPHA_MIN, Global.PARALLEL_MIN, Global.ISC_MIN, Global.BETA_MIN, Global.SERIES_MIN, Global.VOC_MIN,
+                             Global.RS_MIN, Global.K_MIN, Global.PMRATE_MIN, Global.PMJDGE_MIN, Global.FFJDGE_MIN };
+            double[] max = { Global.ALPHA_MAX, Global.PARALLEL_MAX, Global.ISC_MAX, Global.BETA_MAX, Global.SERIES_MAX, Global.VOC_MAX,
+                             Global.RS_MAX, Global.K_MAX, Global.PMRATE_MAX, Global.PMJDGE_MAX, Global.FFJDGE_MAX };
+
+            for (int i = 0; i < input.Length; i++)
+            {
+                if (double.TryParse(input[i].Text, out double value) == false || value < min[i] || value > max[i])
+                {
+                    MessageBox.Show(name[i] + "は" + min[i] + "～" + max[i] + "の数値を入力してください", "エラー",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        //補正切替
+        private void ChkCorrect_CheckedChanged(object sender, EventArgs e)
+        {
+            if (ChkCorrect.Checked == true)
+            {
+                if (Correct_Input_Check() == false)
+                {
+                    ChkCorrect.Checked = false;
+                    return;
+                }
+
+                ClassCorrect correct = new ClassCorrect();
+                correct.Alpha = TxtAlpha.Text;
+                correct.Parallel = TxtParallel.Text;
+                correct.Isc = TxtIsc.Text;
+                correct.Beta = TxtBeta.Text;
+                correct.Series = TxtSeries.Text;
+                correct.Voc = TxtVoc.Text;
+                correct.Rs = TxtRs.Text;
+                correct.K = TxtK.Text;
+                correct.PmRt = TxtPmRt.Text;
+                correct.PmJdg = TxtPmJdg.Text;
+                correct.FfJdg = TxtFfJdg.Text;
+                FileRW.Correct_Write(correct);
+
+                Measure_Correct();
+            }
+            Global.Correct_Enable_Flg = ChkCorrect.Checked;
+
+            Measure_List_Display();
         }
 
         //転送リスト読み込み

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -76,6 +78,66 @@ namespace ALSAFEN.Tests
                 Assert.Equal(new[] { "readme.txt", "x_0002-01-01.csv", "y_0002-01-02.csv" }, Directory.GetFiles(forward).Select(Path.GetFileName).OrderBy(f => f));
                 Assert.Equal(File.ReadAllText(last), File.ReadAllText(Path.Combine(forward, "x_0002-01-01.csv")));
                 Assert.Equal(2, FileRW.Measure_Data_All_Read(forward).Count);
+            }
+        }
+    
+        [Fact]
+        public void CheckMark_WaveColor_And_Correct_Files_Are_Read_Back_By_Their_Row_Rules()
+        {
+            using (var data = new TestData())
+            {
+                string history = data.History_Make("001", "顧客A", "1", "現場A");
+                Global.Current_Select_User = "001_顧客A";
+                Global.Current_Select_JobCode = "1";
+                Global.Current_Select_JobName = "現場A";
+                Global.Measure_List = new List<ClassMeasureList>
+                {
+                    new ClassMeasureList { CheckMark = true, Wave_PV_Color = Color.FromArgb(1, 2, 3), Wave_IV_Color = Color.FromArgb(4, 5, 6) },
+                    new ClassMeasureList { CheckMark = false },
+                    new ClassMeasureList { CheckMark = true },
+                };
+                FileRW.CheckMark_Data_Write("001_顧客A", "1", "現場A");
+                FileRW.WaveColor_Data_Write("001_顧客A", "1", "現場A");
+                FileRW.Correct_Write(new ClassCorrect { Alpha = "0.5", Series = "10", FfJdg = "0.7" });
+
+                var list = new List<ClassMeasureList> { new ClassMeasureList(), new ClassMeasureList { CheckMark = true } };
+                FileRW.CheckMark_Data_Read("001_顧客A", "1", "現場A", ref list);
+                FileRW.WaveColor_Data_Read("001_顧客A", "1", "現場A", ref list);
+                FileRW.Correct_Read(out ClassCorrect correct);
+                Assert.Equal(new[] { true, false }, new[] { list[0].CheckMark, list[1].CheckMark });
+                Assert.Equal(new[] { Color.FromArgb(1, 2, 3).ToArgb(), Color.FromArgb(4, 5, 6).ToArgb() }, new[] { list[0].Wave_PV_Color.ToArgb(), list[0].Wave_IV_Color.ToArgb() });
+                Assert.Equal(new[] { "0.5", "10", "0.7", "" }, new[] { correct.Alpha, correct.Series, correct.FfJdg, correct.Rs });
+
+                File.WriteAllLines(Path.Combine(history, "CheckMemory.csv"), new[] { "true", "True" });
+                File.WriteAllLines(Path.Combine(history, "WaveColor.csv"), new[] { "1,2,3", "255,0" });
+                File.WriteAllLines(Path.Combine(history, "CorrectData.csv"), new string[10]);
+                FileRW.CheckMark_Data_Read("001_顧客A", "1", "現場A", ref list);
+                FileRW.WaveColor_Data_Read("001_顧客A", "1", "現場A", ref list);
+                FileRW.Correct_Read(out correct);
+                Assert.Equal(new[] { false, true }, new[] { list[0].CheckMark, list[1].CheckMark });
+                Assert.Equal(new[] { Color.Red, Color.Blue }, new[] { list[0].Wave_PV_Color, list[0].Wave_IV_Color });
+                Assert.Equal(new[] { Color.FromArgb(255, 0, 0).ToArgb(), Color.Black.ToArgb() }, new[] { list[1].Wave_PV_Color.ToArgb(), list[1].Wave_IV_Color.ToArgb() });
+                Assert.Equal("", correct.Alpha);
+            }
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void Memo_Data_Write_Rewrites_The_Memo_Row_Only_When_The_File_Has_One(bool memo)
+        {
+            using (var data = new TestData())
+            {
+                TestData.Measure_File_Write(Path.Combine(data.Save_Folder, "a_0001-02-03.csv"), "8.6", "0001-02-03", 120, memo);
+                ClassMeasureList measure = Assert.Single(FileRW.Measure_Data_All_Read(data.Save_Folder));
+                measure.MeasMemo = "新しいメモ";
+
+                Assert.True(FileRW.Memo_Data_Write(measure));
+
+                ClassMeasureList read = Assert.Single(FileRW.Measure_Data_All_Read(data.Save_Folder));
+                Assert.Equal(memo ? "新しいメモ" : "", read.MeasMemo);
+                Assert.Equal("32.0", read.Raw_Data.MaxVlt);
+                Assert.Equal("1.200", read.Raw_Data.WaveData_Current[0]);
             }
         }
     }

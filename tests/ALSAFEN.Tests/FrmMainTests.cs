@@ -130,7 +130,7 @@ namespace ALSAFEN.Tests
                 form.Show();
                 Input(form, "TxtJobName", job_name);
 
-                Assert.Equal(1, TestData.Message_Box_Close(() => Click(form, "BtnHistoryAdd")));
+                Assert.Equal(1, TestData.Message_Box_Answer(DialogResult.OK, () => Click(form, "BtnHistoryAdd")));
                 Assert.Single(FileRW.History_Data_Read("001_顧客A"));
             }
         }
@@ -162,6 +162,95 @@ namespace ALSAFEN.Tests
                     Assert.Equal(2, Grid(form, "DgvMeasureList").Rows.Count);
                     Assert.True(File.Exists(Path.Combine(history, "t_0002-01-03.csv")));
                 }
+            }
+        }
+    
+        static string History_With_Three_Measurements(TestData data)
+        {
+            string history = data.History_Make("001", "顧客A", "1", "現場A");
+            foreach (string code in new[] { "0001-01-01", "0001-01-02", "0001-01-03" })
+            {
+                TestData.Measure_File_Write(Path.Combine(history, "m_" + code + ".csv"), "8.6", code, 120);
+            }
+            return history;
+        }
+
+        [Fact]
+        public void Ticks_And_Memos_In_The_Measurement_Grid_Are_Kept()
+        {
+            using (var data = new TestData())
+            {
+                string history = History_With_Three_Measurements(data);
+                using (var form = new FrmMain())
+                {
+                    form.Show();
+                    DataGridView dgv = Grid(form, "DgvMeasureList");
+                    dgv[0, 1].Value = true;
+                    Assert.Equal(Program.CheckMark_Color_Get(true), dgv.Rows[1].DefaultCellStyle.BackColor);
+
+                    dgv.CurrentCell = dgv["測定メモ", 2];
+                    dgv.BeginEdit(true);
+                    dgv.EditingControl.Text = "屋根東面";
+                    dgv.EndEdit();
+                }
+                using (var form = new FrmMain())
+                {
+                    form.Show();
+                    Assert.Equal(new[] { false, true, false }, Global.Measure_List.Select(m => m.CheckMark));
+                    Assert.Equal(new[] { "メモ", "メモ", "屋根東面" }, Global.Measure_List.Select(m => m.MeasMemo));
+                }
+            }
+        }
+
+        [Fact]
+        public void Correction_Is_Refused_Out_Of_Range_And_Shows_Corrected_Values_When_On()
+        {
+            using (var data = new TestData())
+            using (var form = new FrmMain())
+            {
+                History_With_Three_Measurements(data);
+                form.Show();
+                string[] boxes = { "TxtAlpha", "TxtParallel", "TxtIsc", "TxtBeta", "TxtSeries", "TxtVoc", "TxtRs", "TxtK", "TxtPmRt", "TxtPmJdg", "TxtFfJdg" };
+                string[] values = { "0.5", "2", "8", "-0.3", "10", "40", "0.1", "0", "250", "80", "0.6" };
+                for (int i = 0; i < boxes.Length; i++)
+                {
+                    Input(form, boxes[i], values[i]);
+                }
+                Input(form, "TxtBeta", "0.3");
+                CheckBox correct = TestData.Find<CheckBox>(form, "ChkCorrect");
+
+                Assert.Equal(1, TestData.Message_Box_Answer(DialogResult.OK, () => correct.Checked = true));
+                Assert.False(correct.Checked);
+                Assert.False(Global.Correct_Enable_Flg);
+
+                Input(form, "TxtBeta", "-0.3");
+                correct.Checked = true;
+                Assert.True(Global.Correct_Enable_Flg);
+                Assert.Equal(Global.Measure_List[0].Correct_Data.Isc_I, Grid(form, "DgvMeasureList")["Isc(A)", 0].Value);
+                Assert.Equal("発電量不足", Grid(form, "DgvMeasureList")["判定結果", 0].Value);
+
+                TestData.Find<ComboBox>(form, "CmbHistory").SelectedIndex = -1;
+                TestData.Find<ComboBox>(form, "CmbHistory").SelectedIndex = 0;
+                Assert.Equal("-0.3", TestData.Find<TextBox>(form, "TxtBeta").Text);
+                Assert.NotEqual("", Global.Measure_List[0].Correct_Data.Isc_I);
+            }
+        }
+
+        [Fact]
+        public void Deleting_Ticked_Measurements_Removes_Their_Files_And_The_Saved_Marks()
+        {
+            using (var data = new TestData())
+            using (var form = new FrmMain())
+            {
+                string history = History_With_Three_Measurements(data);
+                form.Show();
+                Grid(form, "DgvMeasureList")[0, 0].Value = true;
+
+                Assert.Equal(1, TestData.Message_Box_Answer(DialogResult.Yes, () => Click(form, "BtnDelete")));
+
+                Assert.False(File.Exists(Path.Combine(history, "m_0001-01-01.csv")));
+                Assert.False(File.Exists(Path.Combine(history, "CheckMemory.csv")));
+                Assert.Equal(2, Grid(form, "DgvMeasureList").Rows.Count);
             }
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ALSAFEN.Tests
@@ -73,7 +74,7 @@ namespace ALSAFEN.Tests
             using (var data = new TestData())
             {
                 bool result = true;
-                Assert.Equal(1, TestData.Message_Box_Close(() => result = Program.IVH2000_Measure_List_Make(Record("0001-01-01", "00120") + "0")));
+                Assert.Equal(1, TestData.Message_Box_Answer(DialogResult.OK, () => result = Program.IVH2000_Measure_List_Make(Record("0001-01-01", "00120") + "0")));
                 Assert.False(result);
                 Assert.False(Directory.Exists(Path.Combine(data.Save_Folder, "FORWARD_DATA")));
             }

@@ -43,25 +43,26 @@ namespace ALSAFEN.Tests
         }
 
         /// <summary>
-        /// Runs the action while a timer closes each message box that it opens; returns how many it closed.
+        /// Runs the action while a timer answers each message box that it opens; returns how many it answered.
         /// </summary>
-        public static int Message_Box_Close(Action action)
+        public static int Message_Box_Answer(DialogResult answer, Action action)
         {
-            int closed = 0;
+            int answered = 0;
             using (var timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (sender, e) =>
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
                     {
+                        form.DialogResult = answer;
                         form.Close();
-                        closed++;
+                        answered++;
                     }
                 };
                 timer.Start();
                 action();
             }
-            return closed;
+            return answered;
         }
 
         /// <summary>
