@@ -40,6 +40,7 @@ namespace ALSAFEN
             this.GrpCorrect = new System.Windows.Forms.GroupBox();
             this.ChkCorrect = new System.Windows.Forms.CheckBox();
             this.BtnDelete = new System.Windows.Forms.Button();
+            this.BtnReport = new System.Windows.Forms.Button();
             this.label12 = new System.Windows.Forms.Label();
             this.TxtAlpha = new System.Windows.Forms.TextBox();
             this.label13 = new System.Windows.Forms.Label();
@@ -559,6 +560,16 @@ namespace ALSAFEN
             this.BtnDelete.UseVisualStyleBackColor = true;
             this.BtnDelete.Click += new System.EventHandler(this.BtnDelete_Click);
             // 
+            // BtnReport
+            // 
+            this.BtnReport.Location = new System.Drawing.Point(1072, 251);
+            this.BtnReport.Name = "BtnReport";
+            this.BtnReport.Size = new System.Drawing.Size(100, 23);
+            this.BtnReport.TabIndex = 10;
+            this.BtnReport.Text = "レポート表示";
+            this.BtnReport.UseVisualStyleBackColor = true;
+            this.BtnReport.Click += new System.EventHandler(this.BtnReport_Click);
+            // 
             // GrpClient
             // 
             this.GrpClient.Controls.Add(this.CmbClient);
@@ -673,6 +684,7 @@ namespace ALSAFEN
             this.Controls.Add(this.label11);
             this.Controls.Add(this.DgvMeasureList);
             this.Controls.Add(this.BtnDelete);
+            this.Controls.Add(this.BtnReport);
             this.Controls.Add(this.GrpCorrect);
             this.Controls.Add(this.ChkPV);
             this.Controls.Add(this.GrpHistory);
@@ -717,6 +729,7 @@ namespace ALSAFEN
         private System.Windows.Forms.GroupBox GrpCorrect;
         private System.Windows.Forms.CheckBox ChkCorrect;
         private System.Windows.Forms.Button BtnDelete;
+        private System.Windows.Forms.Button BtnReport;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.TextBox TxtAlpha;
         private System.Windows.Forms.Label label13;

@@ -404,6 +404,24 @@ namespace ALSAFEN
             }
         }
 
+        //チェックした測定データのレポート表示
+        private void BtnReport_Click(object sender, EventArgs e)
+        {
+            Global.Measure_Select_List = Program.Measure_Select_Data_Check();
+            if (Global.Measure_Select_List.Count > Global.REPORT_MAX_ROW)
+            {
+                MessageBox.Show("レポートに表示できる測定データは" + Global.REPORT_MAX_ROW + "件までです", "エラー",
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else
+            {
+                using (FrmReport report = new FrmReport(ChkPV.Checked))
+                {
+                    report.ShowDialog();
+                }
+            }
+        }
+
         //補正計算
         private void Measure_Correct()
         {

@@ -21,6 +21,8 @@ namespace ALSAFEN
             Application.SetCompatibleTextRenderingDefault(false);
             //レジストリチェック
             Registry.Check_Registry();
+            //Windowsのフォントがない場合にPDF作成で使用するフォント
+            PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver = new IpaFontResolver();
 
             // Registry values must be loaded before the main form opens, because the form reads
             // the save folder and curve colours from Global.

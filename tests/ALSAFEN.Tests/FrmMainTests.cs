@@ -130,7 +130,7 @@ namespace ALSAFEN.Tests
                 form.Show();
                 Input(form, "TxtJobName", job_name);
 
-                Assert.Equal(1, TestData.Message_Box_Answer(DialogResult.OK, () => Click(form, "BtnHistoryAdd")));
+                Assert.Equal(new[] { "MessageBoxForm" }, TestData.Dialog_Answer(DialogResult.OK, () => Click(form, "BtnHistoryAdd")));
                 Assert.Single(FileRW.History_Data_Read("001_顧客A"));
             }
         }
@@ -219,7 +219,7 @@ namespace ALSAFEN.Tests
                 Input(form, "TxtBeta", "0.3");
                 CheckBox correct = TestData.Find<CheckBox>(form, "ChkCorrect");
 
-                Assert.Equal(1, TestData.Message_Box_Answer(DialogResult.OK, () => correct.Checked = true));
+                Assert.Equal(new[] { "MessageBoxForm" }, TestData.Dialog_Answer(DialogResult.OK, () => correct.Checked = true));
                 Assert.False(correct.Checked);
                 Assert.False(Global.Correct_Enable_Flg);
 
@@ -246,11 +246,35 @@ namespace ALSAFEN.Tests
                 form.Show();
                 Grid(form, "DgvMeasureList")[0, 0].Value = true;
 
-                Assert.Equal(1, TestData.Message_Box_Answer(DialogResult.Yes, () => Click(form, "BtnDelete")));
+                Assert.Equal(new[] { "MessageBoxForm" }, TestData.Dialog_Answer(DialogResult.Yes, () => Click(form, "BtnDelete")));
 
                 Assert.False(File.Exists(Path.Combine(history, "m_0001-01-01.csv")));
                 Assert.False(File.Exists(Path.Combine(history, "CheckMemory.csv")));
                 Assert.Equal(2, Grid(form, "DgvMeasureList").Rows.Count);
+            }
+        }
+    
+        [Fact]
+        public void The_Report_Opens_For_The_Ticked_Measurements_Up_To_30()
+        {
+            using (var data = new TestData())
+            using (var form = new FrmMain())
+            {
+                string history = data.History_Make("001", "顧客A", "1", "現場A");
+                for (int i = 1; i <= 31; i++)
+                {
+                    string code = "0001-01-" + i.ToString("00");
+                    TestData.Measure_File_Write(Path.Combine(history, "m_" + code + ".csv"), "8.6", code, 120);
+                }
+                File.WriteAllLines(Path.Combine(history, "CheckMemory.csv"), Enumerable.Repeat("True", 31));
+                form.Show();
+
+                Assert.Equal(new[] { "MessageBoxForm" }, TestData.Dialog_Answer(DialogResult.OK, () => Click(form, "BtnReport")));
+
+                Grid(form, "DgvMeasureList")[0, 0].Value = false;
+                Assert.Equal(new[] { "FrmReport" }, TestData.Dialog_Answer(DialogResult.OK, () => Click(form, "BtnReport")));
+                Assert.Equal(30, Global.Measure_Select_List.Count);
+                Assert.Equal(new[] { "02", "31" }, new[] { Global.Measure_Select_List.First().Serial, Global.Measure_Select_List.Last().Serial });
             }
         }
     }

@@ -74,7 +74,7 @@ namespace ALSAFEN.Tests
             using (var data = new TestData())
             {
                 bool result = true;
-                Assert.Equal(1, TestData.Message_Box_Answer(DialogResult.OK, () => result = Program.IVH2000_Measure_List_Make(Record("0001-01-01", "00120") + "0")));
+                Assert.Equal(new[] { "MessageBoxForm" }, TestData.Dialog_Answer(DialogResult.OK, () => result = Program.IVH2000_Measure_List_Make(Record("0001-01-01", "00120") + "0")));
                 Assert.False(result);
                 Assert.False(Directory.Exists(Path.Combine(data.Save_Folder, "FORWARD_DATA")));
             }

@@ -43,20 +43,21 @@ namespace ALSAFEN.Tests
         }
 
         /// <summary>
-        /// Runs the action while a timer answers each message box that it opens; returns how many it answered.
+        /// Runs the action while a timer answers each message box and closes each report that it
+        /// opens; returns the kinds of window that it answered, in turn.
         /// </summary>
-        public static int Message_Box_Answer(DialogResult answer, Action action)
+        public static List<string> Dialog_Answer(DialogResult answer, Action action)
         {
-            int answered = 0;
+            var answered = new List<string>();
             using (var timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (sender, e) =>
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                     {
+                        answered.Add(form.GetType().Name);
                         form.DialogResult = answer;
                         form.Close();
-                        answered++;
                     }
                 };
                 timer.Start();
