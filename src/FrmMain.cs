@@ -191,7 +191,7 @@ namespace ALSAFEN
         //工事履歴名変更
         private void BtnHistoryRename_Click(object sender, EventArgs e)
         {
-            if (CmbHistory.SelectedIndex >= 0 && History_Input_Check(out List<ClassHistory> history_list) == true)
+            if (CmbHistory.SelectedIndex >= 0 && History_Input_Check(out _) == true)
             {
                 string job_code = Global.Current_Select_JobCode;
                 FileRW.History_Folder_Name_Rename(Global.Current_Select_User, job_code + "_" + Global.Current_Select_JobName, job_code + "_" + TxtJobName.Text);
