@@ -261,14 +261,14 @@ namespace ALSAFEN
 
                     }
 
-                    // Set after every file written, so a later failure can still return true with
-                    // only some files written.
+                    // Set after every file written; a later failure sets it back to false.
                     return_val = true;
                 }
             }
 
             catch
             {
+                return_val = false;
             }
             return return_val;
         }
@@ -490,8 +490,8 @@ namespace ALSAFEN
                     }
                 }
                 // Job codes are sorted as integers. A code that is not a number throws here, and
-                // the list is then returned unsorted.
-                return_history.Sort((a, b) => int.Parse(a.JobCode) - int.Parse(b.JobCode));
+                // the list is then returned unsorted, in folder order.
+                return_history = return_history.OrderBy(a => int.Parse(a.JobCode)).ToList();
             }
             catch
             {

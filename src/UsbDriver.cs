@@ -21,7 +21,7 @@ namespace ALSAFEN
         public const uint UU_MASK_CLASS = 0x01;
         public const uint UU_MASK_SUBCLASS = 0x02;
         public const uint UU_MASK_VENDOR = 0x04;
-        public const uint UU_MASK_PRODUCT = 0x01;
+        public const uint UU_MASK_PRODUCT = 0x08;
         public const uint UU_MASK_BCDDEVICE = 0x10;
 
         /* USBデバイス情報 */

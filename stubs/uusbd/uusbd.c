@@ -1,7 +1,8 @@
 /*
  * Stand-in for the IVH2000 tester and its USB driver, for machines that have neither UUSBD.dll nor
  * kernel32.dll: only the functions that UsbDriver.cs calls, with its signatures. The tester is
- * attached only while the environment variable IVH2000_DATA names a readable file of records;
+ * attached only while the environment variable IVH2000_DATA names a readable file of records,
+ * and Uusbd_Open_mask finds it only when each field that the mask selects matches its own IDs;
  * after "#E2P_READ" is written to the OUT pipe, each ReadFile on the IN pipe returns the next 64
  * bytes at most of that file, then one packet "#END", then fails.
  */
@@ -13,6 +14,13 @@
 #define HANDLE_BULK_OUT 2
 #define HANDLE_BULK_IN 3
 #define USB_PACKET_MAX_BYTE 64
+
+/* 接続中のテスター（改シミュレータ）の識別子 */
+#define TESTER_CLASS 0xFF
+#define TESTER_SUBCLASS 0x00
+#define TESTER_VENDOR 0x30CF
+#define TESTER_PRODUCT 0x0010
+#define TESTER_BCD_DEVICE 0x00
 
 static FILE *records;   /* 送信中の測定データ */
 static int end_sent;    /* "#END"送信済み */
@@ -35,6 +43,11 @@ int Uusbd_Open_mask(unsigned int flag, unsigned char device_class, unsigned char
         return -1;      /* 接続していない */
     }
     fclose(file);
+    if (((flag & 0x01) && device_class != TESTER_CLASS) || ((flag & 0x02) && device_subclass != TESTER_SUBCLASS)
+        || ((flag & 0x04) && vendor != TESTER_VENDOR) || ((flag & 0x08) && product != TESTER_PRODUCT)
+        || ((flag & 0x10) && bcd_device != TESTER_BCD_DEVICE)) {
+        return -1;      /* マスクで選んだ識別子が合わない */
+    }
     return HANDLE_USB;
 }
 
