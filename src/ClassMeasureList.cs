@@ -75,9 +75,9 @@ namespace ALSAFEN
         /// Fixed 400 slots whose entries start null, not empty. Code reading them must allow for
         /// null points.
         /// </summary>
-        public string[] WaveData_Volgate = new string[400];
-        public string[] WaveData_Current = new string[400];
-        public string[] WaveData_Wattage = new string[400];
+        public string[] WaveData_Volgate = new string[Global.WAVE_DATA_SIZE];
+        public string[] WaveData_Current = new string[Global.WAVE_DATA_SIZE];
+        public string[] WaveData_Wattage = new string[Global.WAVE_DATA_SIZE];
         public string PmRt = "";         //最大出力比
         public string PmJdg = "";        //最大出力判定
         public string FfJdg = "";        //曲線因子判定

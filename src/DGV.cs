@@ -100,7 +100,7 @@ namespace ALSAFEN
             // writes no leading cells, so the later columns shift.
             switch (kind)
             {
-                case 0:
+                case Global.MEASURE_RESULT_LIST_CLIENT_DISPLAY:
                     //測定データ
                     work_row.Cells[work_col++].Value = measure_data.CheckMark;
                     // The power-colour column exists only while the power curve is shown, so every
@@ -147,7 +147,7 @@ namespace ALSAFEN
                     work_row.Cells[work_col++].Value = measure_data.MeasE;
                     work_row.Cells[work_col++].Value = measure_data.Resist;
                     break;
-                case 1:
+                case Global.MEASURE_RESULT_LIST_TRANSFER_DISPLAY:
                     //コピーデータ
                     work_row.Cells[work_col++].Value = measure_data.CheckMark;
 
@@ -182,7 +182,7 @@ namespace ALSAFEN
                     work_row.Cells[work_col++].Value = measure_data.MeasE;
                     work_row.Cells[work_col++].Value = measure_data.Resist;
                     break;
-                case 2:
+                case Global.MEASURE_RESULT_LIST_REPORT:
                     //入力データ
                     if (pv_display_flg == true)
                     {

@@ -104,7 +104,7 @@ namespace ALSAFEN
             try
             {
                 FrmLoading.Show();
-                string file_path = Global.Save_Folder_Name + @"\FORWARD_DATA";
+                string file_path = Global.Save_Folder_Name + Global.Forward_Folder_Name;
                 if (Directory.Exists(file_path) == false)
                 {
                     Directory.CreateDirectory(file_path);
@@ -184,7 +184,7 @@ namespace ALSAFEN
 
             try
             {
-                string file_path = Global.Save_Folder_Name + @"\FORWARD_DATA";
+                string file_path = Global.Save_Folder_Name + Global.Forward_Folder_Name;
                 if (Directory.Exists(file_path) == false)
                 {
                     Directory.CreateDirectory(file_path);
@@ -252,7 +252,7 @@ namespace ALSAFEN
 
                         // Always 120 points. A 400-point version 9.0 measurement is cut short, and
                         // shorter arrays throw.
-                        for (int i = 0; i < 120; i++)
+                        for (int i = 0; i < Global.IVH_2000_WAVE_DATA_SIZE; i++)
                         {
                             write_str = i.ToString() + "," + measure_data.Raw_Data.WaveData_Volgate[i] + "," + measure_data.Raw_Data.WaveData_Current[i];
                             sw.WriteLine(write_str);
@@ -281,7 +281,7 @@ namespace ALSAFEN
         public static void Client_Data_Read()
         {
             string[] files;
-            string search_path = Global.Save_Folder_Name + @"\USER_DATA";
+            string search_path = Global.Save_Folder_Name + Global.User_Folder_Name;
             string fol_full_path;
 
             try
@@ -639,7 +639,7 @@ namespace ALSAFEN
                 measure_list.MeasTime = Measure_Result_Data_Split(read_buf[3]);
                 // Version "9.0" is taken to have every row, so its probes are skipped; any other
                 // version string is checked by the label in column 0.
-                if (measure_list.Version != "9.0")
+                if (measure_list.Version != Global.MEASURE_DATA_VERSION_IVH2020)
                 {
                     //一班仕様書では、この項目はなかったので一を引く
                     string[] Memo_Check = read_buf[4].Split(',');
@@ -683,7 +683,7 @@ namespace ALSAFEN
                 // before the row is tested.
                 bool FF_Check = true;
                 //一班仕様書では、この項目はなかったので一を引く
-                if (measure_list.Version != "9.0")
+                if (measure_list.Version != Global.MEASURE_DATA_VERSION_IVH2020)
                 {
                     string[] FF_Check_buf = read_buf[17 + plus_one].Split(',');
                     if (FF_Check_buf.Length > 0)
@@ -705,7 +705,7 @@ namespace ALSAFEN
                 }
 
                 //一班仕様書では、この項目はなかったので一を引く
-                if (measure_list.Version != "9.0")
+                if (measure_list.Version != Global.MEASURE_DATA_VERSION_IVH2020)
                 {
                     measure_list.Solar_Change = Global.SOLAR_CHANGE_OFF;
                 }
@@ -726,7 +726,7 @@ namespace ALSAFEN
                 // For versions of 8.6 and above this raw text is replaced below by a value
                 // converted to kW with three decimals.
                 measure_list.RatedCapacity = Measure_Result_Data_Split(read_buf[32 + plus_one]);
-                if (double_version >= 8.6)
+                if (double_version >= Global.MEASURE_DATA_VERSION_CHECK_OLD_IVH2000)
                 {
                     double d_data;
                     if (!double.TryParse(measure_list.RatedCapacity, out d_data))
@@ -736,7 +736,7 @@ namespace ALSAFEN
 
                     double DataOk = 0.0f;
 
-                    if (measure_list.Version != "9.0")
+                    if (measure_list.Version != Global.MEASURE_DATA_VERSION_IVH2020)
                     {
                         // Example: a stored 5500 gives 5.500.
                         DataOk = d_data / 1000;
@@ -781,7 +781,7 @@ namespace ALSAFEN
                 measure_list.DataJudge = Measure_Result_Data_Split(read_buf[37 + plus_one]);
 
                 //一班仕様書では、この項目はなかったので一を引いて、5-1を入れる
-                if (measure_list.Version != "9.0")
+                if (measure_list.Version != Global.MEASURE_DATA_VERSION_IVH2020)
                 {
                     string[] pmax_buf = read_buf[38 + plus_one].Split(',');
                     if (pmax_buf.Length > 0)
@@ -799,7 +799,7 @@ namespace ALSAFEN
                 int Resist_View_Flag = 0;
 
                 //一班仕様書では、この項目はなかったので中の内部抵抗を表示をしない、一を引く
-                if (measure_list.Version != "9.0")
+                if (measure_list.Version != Global.MEASURE_DATA_VERSION_IVH2020)
                 {
                     string[] resist_buf = read_buf[46 + plus_one].Split(',');
                     if (resist_buf.Length > 0)
@@ -823,7 +823,7 @@ namespace ALSAFEN
                     {
                         measure_list.Resist = temp_resist;
                     }
-                    else if (d_resist > 999.0f)
+                    else if (d_resist > Global.RESIST_OVER)
                     {
                         measure_list.Resist = ">999";
                     }
@@ -840,13 +840,13 @@ namespace ALSAFEN
 
                 // Version 9.0 stores 400 curve points and all others 120. The WaveData arrays must
                 // be able to hold 400.
-                if (measure_list.Version == "9.0")
+                if (measure_list.Version == Global.MEASURE_DATA_VERSION_IVH2020)
                 {
-                    measure_list.Wave_Count = 400;
+                    measure_list.Wave_Count = Global.WAVE_DATA_SIZE;
                 }
                 else
                 {
-                    measure_list.Wave_Count = 120;
+                    measure_list.Wave_Count = Global.IVH_2000_WAVE_DATA_SIZE;
                 }
 
                 double watt = 0.0f;
@@ -908,7 +908,7 @@ namespace ALSAFEN
 
                 }
                 bool Check_Page = true;
-                if (Measure_Result_Data_Split(read_buf[0]) != "9.0")
+                if (Measure_Result_Data_Split(read_buf[0]) != Global.MEASURE_DATA_VERSION_IVH2020)
                 {
                     string[] Memo_Check = read_buf[4].Split(',');
                     if (Memo_Check.Length > 0)

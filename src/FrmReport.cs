@@ -45,9 +45,9 @@ namespace ALSAFEN
 
                     // Only the first 30 records get a colour. From the 31st on, both colours stay
                     // Color.Empty and the curve is drawn with that.
-                    if (Wave_Count < 30)
+                    if (Wave_Count < Global.REPORT_MAX_ROW)
                     {
-                        if (Global.Wave_Color_Mode == "Common")
+                        if (Global.Wave_Color_Mode == Global.WAVE_COLOR_MODE_COMMON)
                         {
                             iv_color = Global.Wave_IV_Color[Wave_Count];
                             pv_color = Global.Wave_PV_Color[Wave_Count];
@@ -155,7 +155,7 @@ namespace ALSAFEN
 
             foreach (ClassMeasureList Select_Measure in Global.Measure_Select_List)
             {
-                DGV.DataGridView_Update(dgv, Select_Measure, 2, PV_Check_Flg);
+                DGV.DataGridView_Update(dgv, Select_Measure, Global.MEASURE_RESULT_LIST_REPORT, PV_Check_Flg);
             }
 
             // row.Index is used to index both the colour tables and Measure_Select_List, so grid
@@ -167,7 +167,7 @@ namespace ALSAFEN
                     // The date column is 1 + pv_num. Rows with an empty date get no swatch colour.
                     if (dgv[2, row.Index].Value.ToString() != "")
                     {
-                        if (Global.Wave_Color_Mode == "Common")
+                        if (Global.Wave_Color_Mode == Global.WAVE_COLOR_MODE_COMMON)
                         {
                             dgv[0, row.Index].Style.BackColor = Global.Wave_PV_Color[row.Index];
                             dgv[1, row.Index].Style.BackColor = Global.Wave_IV_Color[row.Index];
@@ -183,7 +183,7 @@ namespace ALSAFEN
                 {
                     if (dgv[1, row.Index].Value.ToString() != "")
                     {
-                        if (Global.Wave_Color_Mode == "Common")
+                        if (Global.Wave_Color_Mode == Global.WAVE_COLOR_MODE_COMMON)
                         {
                             dgv[0, row.Index].Style.BackColor = Global.Wave_IV_Color[row.Index];
                         }
@@ -358,13 +358,13 @@ namespace ALSAFEN
         {
             // This exact string is what the chart, grid and double-click code compare against. Any
             // other value behaves as per-record colours.
-            Global.Wave_Color_Mode = "Common";
+            Global.Wave_Color_Mode = Global.WAVE_COLOR_MODE_COMMON;
             Wave_Color_Update();
         }
 
         private void 顧客データ表示を使用CToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Global.Wave_Color_Mode = "Separate";
+            Global.Wave_Color_Mode = Global.WAVE_COLOR_MODE_SEPARATE;
             Wave_Color_Update();
         }
 
@@ -387,7 +387,7 @@ namespace ALSAFEN
         {
             //ダブルクリック時にカラーグリッドダイアログを表示する
 
-            if (Global.Wave_Color_Mode == "Common")
+            if (Global.Wave_Color_Mode == Global.WAVE_COLOR_MODE_COMMON)
             {
                 int row_index, col_index;
                 row_index = e.RowIndex;

@@ -126,8 +126,8 @@ namespace ALSAFEN
         /// Both curve arrays have 30 slots, and the registry stores them under value names 1 to 30.
         /// Unsaved slots cycle through the five defaults, so slot 6 gets the same colour as slot 1.
         /// </summary>
-        public static Color[] Wave_IV_Color = new Color[30];                //Iｖカーブカラー
-        public static Color[] Wave_PV_Color = new Color[30];                //PVカーブカラー
+        public static Color[] Wave_IV_Color = new Color[REPORT_MAX_ROW];                //Iｖカーブカラー
+        public static Color[] Wave_PV_Color = new Color[REPORT_MAX_ROW];                //PVカーブカラー
 
         //日射データ変動レポート
         public static string SOLAR_CHANGE_OFF = "0"; //日射データ変動レポート表示なし
