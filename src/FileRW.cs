@@ -537,10 +537,7 @@ namespace ALSAFEN
             return return_val;
         }
 
-        /// <summary>
-        /// Despite its name, this compares by file name and not by write time.
-        /// </summary>
-        static int CompareLastWriteTime(System.IO.FileInfo fileX, System.IO.FileInfo fileY)
+        static int CompareFileName(System.IO.FileInfo fileX, System.IO.FileInfo fileY)
         {
             return String.Compare(fileX.Name, fileY.Name);
         }
@@ -588,7 +585,7 @@ namespace ALSAFEN
         }
 
         /// <summary>
-        /// Parses one measurement CSV whose rows sit at fixed positions; plus_one shifts every
+        /// Parses one measurement CSV whose rows sit at fixed positions; row_offset shifts every
         /// later row index when an older layout lacks a row. Any exception leaves the fields read
         /// so far and returns the partly filled object.
         /// </summary>
@@ -601,7 +598,7 @@ namespace ALSAFEN
                 // Offset applied to all fixed row indexes after a row is found missing: -1 for no
                 // memo row, -1 more for no FF row, -4 more when the PMax judgement block is
                 // absent. The worst case is -6, so row 46 is then read from row 40.
-                int plus_one = 0;
+                int row_offset = 0;
                 List<string> read_buf = new List<string>();
 
                 measure_list.FileName = file_name;
@@ -649,7 +646,7 @@ namespace ALSAFEN
                         // memo row, so every later index moves up by one.
                         if ((Memo_Check[0] != "測定メモ") && (Memo_Check[0] != "計測位置"))
                         {
-                            plus_one += -1;
+                            row_offset += -1;
                             measure_list.MeasMemo = "";
                         }
                         else
@@ -665,39 +662,39 @@ namespace ALSAFEN
 
 
 
-                measure_list.Raw_Data.MaxVlt = Measure_Result_Data_Split(read_buf[5 + plus_one]);
+                measure_list.Raw_Data.MaxVlt = Measure_Result_Data_Split(read_buf[5 + row_offset]);
 
-                measure_list.Raw_Data.MaxCur = Measure_Result_Data_Split(read_buf[6 + plus_one]);
+                measure_list.Raw_Data.MaxCur = Measure_Result_Data_Split(read_buf[6 + row_offset]);
 
-                measure_list.TempCell = Measure_Result_Data_Split(read_buf[8 + plus_one]);
+                measure_list.TempCell = Measure_Result_Data_Split(read_buf[8 + row_offset]);
 
-                measure_list.MeasE = Measure_Result_Data_Split(read_buf[11 + plus_one]);
+                measure_list.MeasE = Measure_Result_Data_Split(read_buf[11 + row_offset]);
 
-                measure_list.Raw_Data.MeasPow = Measure_Result_Data_Split(read_buf[14 + plus_one]);
+                measure_list.Raw_Data.MeasPow = Measure_Result_Data_Split(read_buf[14 + row_offset]);
 
-                measure_list.Raw_Data.Voc_V = Measure_Result_Data_Split(read_buf[15 + plus_one]);
+                measure_list.Raw_Data.Voc_V = Measure_Result_Data_Split(read_buf[15 + row_offset]);
 
-                measure_list.Raw_Data.Isc_I = Measure_Result_Data_Split(read_buf[16 + plus_one]);
+                measure_list.Raw_Data.Isc_I = Measure_Result_Data_Split(read_buf[16 + row_offset]);
 
-                // The FF probe uses 17 + plus_one after the memo shift, so the two shifts add up
+                // The FF probe uses 17 + row_offset after the memo shift, so the two shifts add up
                 // before the row is tested.
                 bool FF_Check = true;
                 //一班仕様書では、この項目はなかったので一を引く
                 if (measure_list.Version != Global.MEASURE_DATA_VERSION_IVH2020)
                 {
-                    string[] FF_Check_buf = read_buf[17 + plus_one].Split(',');
+                    string[] FF_Check_buf = read_buf[17 + row_offset].Split(',');
                     if (FF_Check_buf.Length > 0)
                     {
                         if (FF_Check_buf[0] != "FF")
                         {
                             FF_Check = false;
-                            plus_one += -1;
+                            row_offset += -1;
                         }
                     }
                 }
                 if (FF_Check)
                 {
-                    measure_list.Raw_Data.FF = Measure_Result_Data_Split(read_buf[17 + plus_one]);
+                    measure_list.Raw_Data.FF = Measure_Result_Data_Split(read_buf[17 + row_offset]);
                 }
                 else
                 {
@@ -712,7 +709,7 @@ namespace ALSAFEN
                 else
                 {
                     // Only version 9.0 has this row; other versions always get the off value.
-                    measure_list.Solar_Change = Measure_Result_Data_Split(read_buf[19 + plus_one]);
+                    measure_list.Solar_Change = Measure_Result_Data_Split(read_buf[19 + row_offset]);
                 } 
 
                 // A version that does not parse counts as 0.0, so the rated capacity block below
@@ -725,7 +722,7 @@ namespace ALSAFEN
 
                 // For versions of 8.6 and above this raw text is replaced below by a value
                 // converted to kW with three decimals.
-                measure_list.RatedCapacity = Measure_Result_Data_Split(read_buf[32 + plus_one]);
+                measure_list.RatedCapacity = Measure_Result_Data_Split(read_buf[32 + row_offset]);
                 if (double_version >= Global.MEASURE_DATA_VERSION_CHECK_OLD_IVH2000)
                 {
                     double d_data;
@@ -743,8 +740,8 @@ namespace ALSAFEN
                     }
                     else
                     {
-                        measure_list.SeriesNum = Measure_Result_Data_Split(read_buf[28 + plus_one]);
-                        measure_list.ParallelNum = Measure_Result_Data_Split(read_buf[29 + plus_one]);
+                        measure_list.SeriesNum = Measure_Result_Data_Split(read_buf[28 + row_offset]);
+                        measure_list.ParallelNum = Measure_Result_Data_Split(read_buf[29 + row_offset]);
                         double d_series;
                         if (!double.TryParse(measure_list.SeriesNum, out d_series))
                         {
@@ -769,28 +766,28 @@ namespace ALSAFEN
 
                 // Rows 31 to 40 are read in this order before the PMax probe, so the -4 shift
                 // below only affects the resistance row and the wave rows.
-                measure_list.Correct = Measure_Result_Data_Split(read_buf[31 + plus_one]);
+                measure_list.Correct = Measure_Result_Data_Split(read_buf[31 + row_offset]);
 
-                measure_list.ThresholdOK = Measure_Result_Data_Split(read_buf[33 + plus_one]);
+                measure_list.ThresholdOK = Measure_Result_Data_Split(read_buf[33 + row_offset]);
 
-                measure_list.ThresholdNG = Measure_Result_Data_Split(read_buf[34 + plus_one]);
+                measure_list.ThresholdNG = Measure_Result_Data_Split(read_buf[34 + row_offset]);
 
                 // Read from row 40, after the rows read next, and not shifted by the PMax probe.
-                measure_list.ThresholdFF = Measure_Result_Data_Split(read_buf[40 + plus_one]);
+                measure_list.ThresholdFF = Measure_Result_Data_Split(read_buf[40 + row_offset]);
 
-                measure_list.DataJudge = Measure_Result_Data_Split(read_buf[37 + plus_one]);
+                measure_list.DataJudge = Measure_Result_Data_Split(read_buf[37 + row_offset]);
 
                 //一班仕様書では、この項目はなかったので一を引いて、5-1を入れる
                 if (measure_list.Version != Global.MEASURE_DATA_VERSION_IVH2020)
                 {
-                    string[] pmax_buf = read_buf[38 + plus_one].Split(',');
+                    string[] pmax_buf = read_buf[38 + row_offset].Split(',');
                     if (pmax_buf.Length > 0)
                     {
                         // A missing PMax judgement label means the whole 4-row block is absent in
                         // this layout.
                         if (pmax_buf[0] != "PMax判定値")
                         {
-                            plus_one += -4;
+                            row_offset += -4;
                         }
                     }
                 }
@@ -801,7 +798,7 @@ namespace ALSAFEN
                 //一班仕様書では、この項目はなかったので中の内部抵抗を表示をしない、一を引く
                 if (measure_list.Version != Global.MEASURE_DATA_VERSION_IVH2020)
                 {
-                    string[] resist_buf = read_buf[46 + plus_one].Split(',');
+                    string[] resist_buf = read_buf[46 + row_offset].Split(',');
                     if (resist_buf.Length > 0)
                     {
                         if (resist_buf[0] != "内部抵抗")
@@ -817,7 +814,7 @@ namespace ALSAFEN
 
                 if (resist_check)
                 {
-                    string temp_resist = Measure_Result_Data_Split(read_buf[46 + plus_one]);
+                    string temp_resist = Measure_Result_Data_Split(read_buf[46 + row_offset]);
                     double d_resist;
                     if (!double.TryParse(temp_resist, out d_resist))
                     {
@@ -854,7 +851,7 @@ namespace ALSAFEN
                 {
                     // The curve starts at row 49 after all shifts. A file with fewer rows throws
                     // here and stops the loop, leaving the rest of the points unfilled.
-                    string[] buf = read_buf[49 + data_i + plus_one + Resist_View_Flag].Split(',');
+                    string[] buf = read_buf[49 + data_i + row_offset + Resist_View_Flag].Split(',');
                     if (buf.Length > 1)
                     {
                         measure_list.Raw_Data.WaveData_Volgate[data_i] = buf[1];

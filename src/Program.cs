@@ -312,20 +312,20 @@ namespace ALSAFEN
                 col = 0;
             }
 
-            int Blue = col & 0xff;
+            int Red = col & 0xff;
             int Green = ((col & 0xff00) >> 8);
-            int Red = (col & 0xff0000) >> 16;
-            return Color.FromArgb(Blue, Green, Red);
+            int Blue = (col & 0xff0000) >> 16;
+            return Color.FromArgb(Red, Green, Blue);
         }
 
         //カラートランスレーション（Color->Int)
         public static string Color_Translate_To_Int(Color input_color)
         {
-            int Blue = input_color.R;
+            int Red = input_color.R;
             int Green = input_color.G << 8;
-            int Red = input_color.B << 16;
+            int Blue = input_color.B << 16;
 
-            return (Blue + Green + Red).ToString();
+            return (Red + Green + Blue).ToString();
         }
 
         //クライアントリスト追加時のデータチェック
