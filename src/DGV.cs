@@ -75,7 +75,7 @@ namespace ALSAFEN
         public static void DataGridView_Update(DataGridView dgv, ClassMeasureList measure_data, int kind, bool pv_display_flg)
         {
             //補正表示フラグが表示の場合
-            ClassMeasureChangeList change_data = new ClassMeasureChangeList();
+            ClassMeasureChangeList change_data;
             // Whether raw or corrected values are shown depends on the global flag. Copy works on
             // a duplicate, so the stored data is not touched.
             if (Global.Correct_Enable_Flg == true)

@@ -556,9 +556,7 @@ namespace ALSAFEN
 
                     if (System.Text.RegularExpressions.Regex.IsMatch(Path.GetFileNameWithoutExtension(sTgtFileName), "[0-9]{4}-[0-9]{2}-[0-9]{2}"))
                     {
-                        ClassMeasureList One_list = new ClassMeasureList();
-                        One_list = Measure_Data_Read(sTgtFileName);
-                        return_data.Add(One_list);
+                        return_data.Add(Measure_Data_Read(sTgtFileName));
                     }
                 }
             }

@@ -128,11 +128,11 @@ namespace ALSAFEN
                 if (Handle_USB != -1)
                 {
                     //出力（OUT）を初期化
-                    Handle_BULK_OUT = Uusbd_OpenPipe(Handle_USB, 0, (0) + 0);
+                    Handle_BULK_OUT = Uusbd_OpenPipe(Handle_USB, 0, 0);
                     if (Handle_BULK_OUT != -1)
                     {
                         //入力（IN）を初期化
-                        Handle_BULK_IN = Uusbd_OpenPipe(Handle_USB, 0, (0) + 1);
+                        Handle_BULK_IN = Uusbd_OpenPipe(Handle_USB, 0, 1);
 
                         if (Handle_BULK_IN != -1)
                         {
